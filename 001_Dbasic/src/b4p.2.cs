@@ -144,8 +144,9 @@ namespace Dbasic {
         }
         }
         if (resumeAt <= 1) {
-        // This repeats the zero check so a stage-1 resume also ends with a usable scale.
-        if ((LCompareEqual(var__main_logicalpixelsx, "0")||LCompareEqual(var__main_logicalpixelsy, "0"))) {
+        // This repeats the device's zero check so a stage-1 resume also ends with a usable scale.
+        // Off the device the pixel values are never read, and the screen's scale stays.
+        if ((cPPC.ToLower(cul)==("true".ToLower(cul))) && (LCompareEqual(var__main_logicalpixelsx, "0")||LCompareEqual(var__main_logicalpixelsy, "0"))) {
             var__main_logicalpixelsx = "96".ToString(cul);
             var__main_logicalpixelsy = "96".ToString(cul);
             var__main_resx = "1".ToString(cul);

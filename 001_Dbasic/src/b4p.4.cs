@@ -1,9 +1,5 @@
-using Microsoft.WindowsCE.Forms;
 using System.Windows.Forms;
 using System.Drawing;
-using NotifyIcon;
-using WavFileGenDevice;
-using GPSDRIVERLib;
 
 using Dbasic.EnhancedControls;
 

@@ -41,9 +41,9 @@ timeFormat = "HH:mm";
 tdRunning = Thread.CurrentThread;
 b4pdir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
 cPPC = "true";
-// CodeBase comes back as a "file:\" URI. Removing the 6-character prefix leaves a plain path. The
-// non-CE check runs only inside this branch.
-if(b4pdir.StartsWith(@"file:\")){ b4pdir = b4pdir.Remove(0,6);
+// CodeBase comes back as a "file:\" URI on Windows and as "file:/dir" under Mono. Removing the
+// prefix leaves a plain path. The non-CE check runs only inside this branch.
+if(b4pdir.StartsWith("file:")){ b4pdir = b4pdir.Remove(0,b4pdir.StartsWith(@"file:\") ? 6 : 5);
 if(Environment.OSVersion.Platform != System.PlatformID.WinCE){ cPPC = "false";
  }
 }
@@ -54,7 +54,7 @@ if(shownForm != null) { Application.Run(shownForm);}
 }
 catch(Exception __ex) { MessageBox.Show("Error loading program.\n" + __ex.Message, "Basic4ppc" , MessageBoxButtons.OK , MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);  }
 }
-public static System.Globalization.CultureInfo cul; 
+public static System.Globalization.CultureInfo cul = System.Globalization.CultureInfo.InvariantCulture; 
 static void Main(string[] args) {
  new b4p( args);
 }

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using Door;
 using WavFileGen;
-using GPSDriver;
 using Dbasic.EnhancedControls;
 using System.IO.Ports;
 
