@@ -257,6 +257,12 @@ namespace Dbasic.EnhancedControls
 
 		public void AddEvents() { }
 
+		/// <summary>Mono's grid fails to start an edit on entering an empty table; a read-only one has none to start.</summary>
+		protected override void OnEnter(EventArgs e)
+		{
+			if (dataTable.DefaultView.Count > 0) base.OnEnter(e);
+		}
+
 		public void AddCol(Type type, string colName, int width, bool primaryKey)
 		{
 			DataColumn column = dataTable.Columns.Add(colName, type);

@@ -1,5 +1,6 @@
 // Stand-in for the device's GPS driver: replays the NMEA log named by the environment variable
-// GPS_NMEA_FILE, one $GPRMC sentence (with the $GPGGA before it) for each GetGpsData.
+// GPS_NMEA_FILE, one $GPRMC sentence (with the $GPGGA before it) for each GetGpsData. Lines
+// written to the log later are read as they come, as from a receiver.
 using System;
 using System.Globalization;
 using System.IO;
@@ -8,8 +9,7 @@ namespace GPS
 {
 	public class GPSDriver
 	{
-		string[] lines;
-		int next;
+		StreamReader log;
 
 		public bool Opened;
 		public double Latitude, Longitude, Speed;
@@ -22,7 +22,7 @@ namespace GPS
 		{
 			string file = Environment.GetEnvironmentVariable("GPS_NMEA_FILE");
 			if (string.IsNullOrEmpty(file) || !File.Exists(file)) throw new IOException("GPS driver not found: no NMEA log in GPS_NMEA_FILE");
-			if (lines == null) lines = File.ReadAllLines(file);
+			if (log == null) log = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
 			Opened = true;
 		}
 
@@ -31,9 +31,10 @@ namespace GPS
 		/// <summary>Reads up to the next $GPRMC; true when it holds a valid fix.</summary>
 		public bool GetGpsData(int timeoutMs)
 		{
-			while (Opened && next < lines.Length)
+			string line;
+			while (Opened && (line = log.ReadLine()) != null)
 			{
-				string[] f = lines[next++].Split('*')[0].Split(',');
+				string[] f = line.Split('*')[0].Split(',');
 				if (f[0] == "$GPGGA" && f.Length > 9) SeaLevelAltitude = Number(f[9]);
 				if (f[0] != "$GPRMC" || f.Length < 9) continue;
 				if (f[2] != "A") return false;
