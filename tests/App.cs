@@ -27,10 +27,14 @@ namespace Dbasic.Tests
 		public string Reply = "Yes";
 		readonly List<string> errors = new List<string>();
 		readonly Thread ui, watcher;
+		readonly ManualResetEvent started = new ManualResetEvent(false);
 		volatile bool ended;
 
-		/// <summary>Starts the program; fresh removes the files that an earlier run left.</summary>
-		public App(bool fresh = true, bool gps = true)
+		/// <summary>
+		/// Starts the program; fresh removes the files that an earlier run left. gps names the replay:
+		/// "" a log that the test writes with Fix, null none.
+		/// </summary>
+		public App(bool fresh = true, string gps = "")
 		{
 			if (fresh)
 			{
@@ -38,19 +42,27 @@ namespace Dbasic.Tests
 				File.Delete(Points);
 				if (Directory.Exists(Tracks)) Directory.Delete(Tracks, true);
 			}
-			Environment.SetEnvironmentVariable("GPS_NMEA_FILE", gps ? Nmea : null);
+			Environment.SetEnvironmentVariable("GPS_NMEA_FILE", gps == "" ? Nmea : gps);
 			Environment.SetEnvironmentVariable("PLAYSOUND_LOG", SoundLog);
 			Environment.SetEnvironmentVariable("OPENED_LOG", OpenedLog);
 			string stubs = Path.GetFullPath(Path.Combine(Dir, "../../../../stubs"));
 			if (!Environment.GetEnvironmentVariable("PATH").StartsWith(stubs)) Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
 			watcher = new Thread(Watch) { IsBackground = true };
 			watcher.Start();
-			ui = new Thread(() => { new b4p(new string[0]); ended = true; });
+			ui = new Thread(() => { Application.Idle += Started; new b4p(new string[0]); ended = true; started.Set(); }) { IsBackground = true };
 			ui.SetApartmentState(ApartmentState.STA);
 			ui.Start();
-			Until(() => (Main = Application.OpenForms.OfType<CEnhancedForm>().FirstOrDefault(f => f.Visible && !f.IsDisposed)) != null || ended, false);
-			Assert.False(ended, "the program ended at its start: " + string.Join("; ", Dialogs));
+			Assert.True(started.WaitOne(20000) && !ended, "the program did not start: " + string.Join("; ", Dialogs));
 			Program = (b4p)typeof(CEnhancedForm).GetField("b", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main);
+		}
+
+		/// <summary>The program's message loop is running with the main form shown.</summary>
+		void Started(object sender, EventArgs e)
+		{
+			Main = Application.OpenForms.OfType<CEnhancedForm>().FirstOrDefault(f => f.Visible && f.IsHandleCreated && !f.IsDisposed);
+			if (Main == null) return;
+			Application.Idle -= Started;
+			started.Set();
 		}
 
 		/// <summary>Answers each message box: OK, or Reply where it asks; an error dialog fails the test.</summary>
@@ -87,6 +99,7 @@ namespace Dbasic.Tests
 			Do(() =>
 			{
 				object control = Program.htControls[name];
+				Assert.True(control is MenuItem ? ((MenuItem)control).Enabled : ((Control)control).Enabled, name + " is disabled");
 				if (control is MenuItem) ((MenuItem)control).PerformClick();
 				else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
 			});
@@ -123,12 +136,14 @@ namespace Dbasic.Tests
 		public void Exit()
 		{
 			if (!ended) Main.BeginInvoke((Action)(() => ((MenuItem)Program.htControls["__main_mnuexit"]).PerformClick()));
-			Assert.True(ui.Join(20000), "the program did not end");
+			Assert.True(ui.Join(20000) && watcher.Join(20000), "the program did not end");
 		}
 
 		public void Dispose()
 		{
-			Exit();
+			if (!ended) Main.BeginInvoke((Action)(() => ((MenuItem)Program.htControls["__main_mnuexit"]).PerformClick()));
+			ui.Join(20000);
+			watcher.Join(20000);
 			Assert.True(errors.Count == 0, "error dialog: " + string.Join("; ", errors));
 		}
 	}

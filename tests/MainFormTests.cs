@@ -17,7 +17,7 @@ namespace Dbasic.Tests
 		[Fact]
 		public void StartShowsTheMainFormWithItsMenuAndLogsAMissingGpsDriver()
 		{
-			using (App app = new App(gps: false))
+			using (App app = new App(gps: null))
 			{
 				Assert.Equal("BeBack v.1", app.Text("__main_frmmain"));
 				Assert.Equal(new[] { "Shareware: Не забудьте зарегистрироваться" }, app.Dialogs);
