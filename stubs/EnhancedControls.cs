@@ -290,9 +290,12 @@ namespace Dbasic.EnhancedControls
 		/// <summary>Adds a row with one value for each column, in their order.</summary>
 		public void AddRow(params object[] values)
 		{
+			object[] row = new object[values.Length];
 			for (int i = 0; i < values.Length; i++)
-				if (values[i] is string) values[i] = CellValue(dataTable.Columns[i].ColumnName, (string)values[i]);
-			dataTable.Rows.Add(values);
+				row[i] = values[i] is string ? CellValue(dataTable.Columns[i].ColumnName, (string)values[i]) : values[i];
+			dataTable.Rows.Add(row);
+			// Mono's grid misses the first row added to an empty view; its currency manager shows it.
+			if (Visible && IsHandleCreated) ((CurrencyManager)BindingContext[DataSource]).Refresh();
 		}
 
 		object CellValue(string column, string text)

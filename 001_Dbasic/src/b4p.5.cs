@@ -463,8 +463,7 @@ namespace Dbasic
 		{
 			string var_x = "";
 			string var_y = "";
-			string var_r = "";
-			string var_c = "";
+			DataGrid.HitTestInfo var_hit;
 			try
 			{
 				htControls.Remove("__reminder_e");
@@ -479,35 +478,21 @@ namespace Dbasic
 				var_x = Convert.ToString(__reminder_e.GetProperty("X"), cul);
 				var_y = Convert.ToString(__reminder_e.GetProperty("Y"), cul);
 				__reminder_pnledit.Visible = bool.Parse(("false").ToLower(cul));
-				if (__reminder_tblreminder.dataTable.DefaultView.Count == 0)
+				// The grid's hit test takes the scroll position into account.
+				var_hit = __reminder_tblreminder.HitTest((int)Double.Parse(var_x, cul), (int)Double.Parse(var_y, cul));
+				if (var_hit.Type != DataGrid.HitTestType.Cell)
 				{
 					return "";
 				}
 
 				__reminder_calcrowsize();
-				// The row under the press: whole rows below the header, counted from the first row
-				// that the vertical scroll bar shows.
-				var_r = Math.Floor((Double.Parse(var_y, cul) - Double.Parse(((String[])var__reminder_edittable)[3], cul)) / Double.Parse(((String[])var__reminder_edittable)[2], cul) + ((ScrollBar)__reminder_o.GetProperty("Item", 1)).Value).ToString(cul);
-				if (Double.Parse(var_y, cul) < Double.Parse(((String[])var__reminder_edittable)[3], cul) || Double.Parse(var_r, cul) >= __reminder_tblreminder.dataTable.DefaultView.Count)
-				{
-					return "";
-				}
-
-				for (var_c = "0"; Double.Parse(var_c, cul) < __reminder_tblreminder.dataTable.Columns.Count; var_c = (Double.Parse(var_c, cul) + 1).ToString(cul))
-				{
-					if (Double.Parse(var_x, cul) + __reminder_tblreminder.Left >= Double.Parse(__reminder_calccolumnposition(var_c), cul) && Double.Parse(var_x, cul) + __reminder_tblreminder.Left < Double.Parse(__reminder_calccolumnposition(var_c), cul) + __reminder_tblreminder.TableStyles[0].GridColumnStyles[(int)Double.Parse(var_c, cul)].Width)
-					{
-						var__reminder_tabrow = var_r;
-						var__reminder_tabcol = var_c;
-						((String[])var__reminder_edittable)[0] = __reminder_tblreminder.TableStyles[0].GridColumnStyles[(int)Double.Parse(var_c, cul)].MappingName;
-						((String[])var__reminder_edittable)[1] = var_r;
-						((String[])var__reminder_edittable)[4] = var_x;
-						((String[])var__reminder_edittable)[5] = var_y;
-						__reminder_timer1.Enabled = bool.Parse(("true").ToLower(cul));
-						return "";
-					}
-				}
-
+				var__reminder_tabrow = var_hit.Row.ToString(cul);
+				var__reminder_tabcol = var_hit.Column.ToString(cul);
+				((String[])var__reminder_edittable)[0] = __reminder_tblreminder.TableStyles[0].GridColumnStyles[var_hit.Column].MappingName;
+				((String[])var__reminder_edittable)[1] = var__reminder_tabrow;
+				((String[])var__reminder_edittable)[4] = var_x;
+				((String[])var__reminder_edittable)[5] = var_y;
+				__reminder_timer1.Enabled = bool.Parse(("true").ToLower(cul));
 				return "";
 			}
 			catch (Exception __ex__)
@@ -518,13 +503,16 @@ namespace Dbasic
 		}
 
 
-		/// <summary>edittable[2] = the height of a row, [3] = the height above the first row.</summary>
+		/// <summary>
+		/// edittable[2] = the height of a row, [3] = the height above the first row (less what is
+		/// scrolled away).
+		/// </summary>
 		private string __reminder_calcrowsize()
 		{
 			System.Drawing.Rectangle var_cell;
 			try
 			{
-				var_cell = __reminder_tblreminder.GetCellBounds(((ScrollBar)__reminder_o.GetProperty("Item", 1)).Value, 0);
+				var_cell = __reminder_tblreminder.GetCellBounds(0, 0);
 				((String[])var__reminder_edittable)[2] = var_cell.Height.ToString(cul);
 				((String[])var__reminder_edittable)[3] = var_cell.Top.ToString(cul);
 				return "";
@@ -537,19 +525,12 @@ namespace Dbasic
 		}
 
 
-		/// <summary>The left edge, in form coordinates, of the column with that ordinal.</summary>
+		/// <summary>The left edge, in form coordinates, of the column with that ordinal, as scrolled.</summary>
 		private string __reminder_calccolumnposition(string var__reminder_ordinal)
 		{
-			int var_left;
 			try
 			{
-				var_left = __reminder_tblreminder.Left + (__reminder_tblreminder.TableStyles[0].RowHeadersVisible ? __reminder_tblreminder.TableStyles[0].RowHeaderWidth : 0) - ((ScrollBar)__reminder_o.GetProperty("Item", 0)).Value;
-				for (int var_i = 0; var_i < (int)Double.Parse(var__reminder_ordinal, cul); var_i++)
-				{
-					var_left += __reminder_tblreminder.TableStyles[0].GridColumnStyles[var_i].Width;
-				}
-
-				return var_left.ToString(cul);
+				return (__reminder_tblreminder.Left + __reminder_tblreminder.GetCellBounds(0, (int)Double.Parse(var__reminder_ordinal, cul)).Left).ToString(cul);
 			}
 			catch (Exception __ex__)
 			{
