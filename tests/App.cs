@@ -93,13 +93,13 @@ namespace Dbasic.Tests
 		public string Sounds { get { return File.ReadAllText(SoundLog); } }
 		public string Opened { get { return File.ReadAllText(OpenedLog); } }
 
-		/// <summary>Clicks a menu item, button or radio button, as the user does.</summary>
+		/// <summary>Clicks a menu item, button or radio button, as the user does once it is enabled.</summary>
 		public void Click(string name)
 		{
+			object control = Program.htControls[name];
+			Until(() => Get(() => control is MenuItem ? ((MenuItem)control).Enabled : ((Control)control).Enabled));
 			Do(() =>
 			{
-				object control = Program.htControls[name];
-				Assert.True(control is MenuItem ? ((MenuItem)control).Enabled : ((Control)control).Enabled, name + " is disabled");
 				if (control is MenuItem) ((MenuItem)control).PerformClick();
 				else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
 			});
@@ -142,8 +142,7 @@ namespace Dbasic.Tests
 		public void Dispose()
 		{
 			if (!ended) Main.BeginInvoke((Action)(() => ((MenuItem)Program.htControls["__main_mnuexit"]).PerformClick()));
-			ui.Join(20000);
-			watcher.Join(20000);
+			Assert.True(ui.Join(20000) && watcher.Join(20000), "the program did not end");
 			Assert.True(errors.Count == 0, "error dialog: " + string.Join("; ", errors));
 		}
 	}

@@ -153,6 +153,7 @@ namespace Dbasic.Tests
 				Add(app, "Лес", "", 55.75, 37.6166666);
 				Press(app, 0, 0);
 				app.Do(() => app.Control<ComboBox>("__reminder_cboshowpoi").SelectedIndex = 1);
+				app.Until(() => app.Opened.Contains("yandex"));
 				app.Do(() => app.Control<ComboBox>("__reminder_cboshowpoi").SelectedIndex = 2);
 				app.Until(() => app.Opened.Contains("google"));
 				Assert.Equal("opened: http://maps.yandex.ru/?ll=50.237117,53.2619\nopened: http://maps.google.com/?om=1&ie=UTF8&ll=55.75,37.616667&z=18\n", app.Opened);

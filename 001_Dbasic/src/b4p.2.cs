@@ -503,7 +503,8 @@ namespace Dbasic {
             step = 1;
         __main_mnugps1.Checked = bool.Parse("true".ToLower(cul));
         __main_mnugps2.Checked = bool.Parse("false".ToLower(cul));
-        __main_num.Value = (decimal)((int)(var__main_prevint == "" ? 0 : double.Parse(var__main_prevint, cul)));
+        // With no previous interval, as at start, the period read from the settings stays.
+        __main_num.Value = (decimal)((int)(var__main_prevint == "" ? (double)__main_num.Value : double.Parse(var__main_prevint, cul)));
         __main_num_valuechanged();
         __main_timeconom.Enabled = bool.Parse("false".ToLower(cul));
         __main_timergps.Enabled = bool.Parse("true".ToLower(cul));
