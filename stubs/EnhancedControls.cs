@@ -42,16 +42,29 @@ namespace Dbasic.EnhancedControls
 	{
 		b4p b;
 		public Hashtable htShemotAzamim = new Hashtable();
+		/// <summary>How many subs are running; more than one when a sub's DoEvents ran another.</summary>
+		public int running;
 		public CEnhancedObject(b4p b) { this.b = b; }
 
-		/// <summary>Runs the sub "<name>_<ev>" when the program has one.</summary>
+		/// <summary>Runs the sub "<name>_<ev>" when the program has one. A close of the main form
+		/// asked while a sub runs is done when the last one returns (see CEnhancedForm).</summary>
 		public static void Raise(b4p b, string name, string ev, params string[] args)
 		{
 			object sub = b.htSubs[name + "_" + ev];
 			b.sender = name;
-			if (sub is del0) ((del0)sub)();
-			else if (sub is del1) ((del1)sub)(args[0]);
-			else if (sub is del2) ((del2)sub)(args[0], args[1]);
+			b.CEnhancedObject.running++;
+			try
+			{
+				if (sub is del0) ((del0)sub)();
+				else if (sub is del1) ((del1)sub)(args[0]);
+				else if (sub is del2) ((del2)sub)(args[0], args[1]);
+			}
+			finally { b.CEnhancedObject.running--; }
+			if (b.CEnhancedObject.running == 0 && b.mainForm != null && b.mainForm.closeLater)
+			{
+				b.mainForm.closeLater = false;
+				b.mainForm.Close();
+			}
 		}
 
 		/// <summary>The handler of library objects' events: a Door.Event runs _newevent, others _click.</summary>
@@ -102,11 +115,16 @@ namespace Dbasic.EnhancedControls
 
 		public void AddRunTimeEvent(string eventName, string subName) { CEnhancedObject.Bind(b, name, eventName, subName); }
 
+		/// <summary>Set when the main form was closed while a sub ran: Mono's DoEvents would take the
+		/// message that ends the program, so the close waits until no sub runs.</summary>
+		public bool closeLater;
+
 		public void AddEvents()
 		{
 			VisibleChanged += delegate { if (Visible) CEnhancedObject.Raise(b, name, "show"); };
 			FormClosing += delegate(object s, FormClosingEventArgs e)
 			{
+				if (this == b.mainForm && b.CEnhancedObject.running > 0) { e.Cancel = closeLater = true; return; }
 				if (this != b.mainForm && !b.quitFlag) { e.Cancel = true; Hide(); }
 				if (!b.quitFlag || this == b.mainForm) CEnhancedObject.Raise(b, name, "close");
 			};

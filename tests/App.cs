@@ -135,14 +135,13 @@ namespace Dbasic.Tests
 		/// <summary>Ends the program with Меню > Выход and waits for it to stop.</summary>
 		public void Exit()
 		{
-			if (!ended) Main.BeginInvoke((Action)(() => ((MenuItem)Program.htControls["__main_mnuexit"]).PerformClick()));
+			if (!ended && !Program.quitFlag) Main.BeginInvoke((Action)(() => ((MenuItem)Program.htControls["__main_mnuexit"]).PerformClick()));
 			Assert.True(ui.Join(20000) && watcher.Join(20000), "the program did not end");
 		}
 
 		public void Dispose()
 		{
-			if (!ended) Main.BeginInvoke((Action)(() => ((MenuItem)Program.htControls["__main_mnuexit"]).PerformClick()));
-			Assert.True(ui.Join(20000) && watcher.Join(20000), "the program did not end");
+			Exit();
 			Assert.True(errors.Count == 0, "error dialog: " + string.Join("; ", errors));
 		}
 	}

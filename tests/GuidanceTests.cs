@@ -59,7 +59,24 @@ namespace Dbasic.Tests
 				Fix(app, far);
 				app.Until(() => app.Text("__main_lblbackdist") == Math.Round(Distance(far, start)).ToString(b4p.cul));
 				app.Until(() => app.Sounds.Contains("Follow.wav valid WAV flags=0x20000\nPlaySound: " + dir + "3.wav valid WAV flags=0x20000\nPlaySound: " + dir + "kilometers.wav valid WAV flags=0x20000\n"));
-				app.Click("__reminder_mnuinterval0");
+			}
+		}
+
+		[Fact]
+		public void ExitWhileTheDistanceIsSpokenEndsTheProgramAndSavesThePoints()
+		{
+			using (App app = new App())
+			{
+				Fix(app, new[] { App.Lat0, App.Lon0 });
+				app.Click("__main_rbstart");
+				Fix(app, From(350, 225));
+				app.Do(() =>
+				{
+					app.Main.BeginInvoke((Action)(() => ((MenuItem)app.Program.htControls["__main_mnuexit"]).PerformClick()));
+					Dbasic.EnhancedControls.CEnhancedObject.Raise(app.Program, "__reminder_timgps", "tick");
+				});
+				app.Exit();
+				Assert.StartsWith("AutoPoint;", File.ReadAllText(App.Points));
 			}
 		}
 
