@@ -132,10 +132,13 @@ namespace Dbasic.Tests
 			}
 		}
 
+		/// <summary>Queues a click on Меню > Выход, to run when the program next takes its messages.</summary>
+		public void QueueExit() { Main.BeginInvoke((Action)(() => ((MenuItem)Program.htControls["__main_mnuexit"]).PerformClick())); }
+
 		/// <summary>Ends the program with Меню > Выход and waits for it to stop.</summary>
 		public void Exit()
 		{
-			if (!ended && !Program.quitFlag) Main.BeginInvoke((Action)(() => ((MenuItem)Program.htControls["__main_mnuexit"]).PerformClick()));
+			if (!ended && !Program.quitFlag) QueueExit();
 			Assert.True(ui.Join(20000) && watcher.Join(20000), "the program did not end");
 		}
 

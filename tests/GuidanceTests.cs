@@ -72,7 +72,7 @@ namespace Dbasic.Tests
 				Fix(app, From(350, 225));
 				app.Do(() =>
 				{
-					app.Main.BeginInvoke((Action)(() => ((MenuItem)app.Program.htControls["__main_mnuexit"]).PerformClick()));
+					app.QueueExit();
 					Dbasic.EnhancedControls.CEnhancedObject.Raise(app.Program, "__reminder_timgps", "tick");
 				});
 				app.Exit();
