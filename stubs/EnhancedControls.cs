@@ -284,7 +284,7 @@ namespace Dbasic.EnhancedControls
 		public void AddCol(Type type, string colName, int width, bool primaryKey)
 		{
 			DataColumn column = dataTable.Columns.Add(colName, type);
-			TableStyles[0].GridColumnStyles.Add(new DataGridTextBoxColumn { MappingName = colName, HeaderText = colName, Width = width });
+			TableStyles[0].GridColumnStyles.Add(new DataGridTextBoxColumn { MappingName = colName, HeaderText = colName, Width = width, NullText = "" });
 			if (primaryKey)
 			{
 				ArrayList keys = new ArrayList(dataTable.PrimaryKey);
