@@ -81,6 +81,40 @@ namespace Dbasic.Tests
 		}
 
 		[Fact]
+		public void AReminderShowsOnEnteringItsCircleOnlyAndItsFormCountsDownFromTheSecondsBox()
+		{
+			File.Delete(App.Settings);
+			double[] inside = From(50, 90), outside = From(300, 90);
+			File.WriteAllText(App.Points, string.Format(b4p.cul, "Дом;Купить хлеб;100;go!;{0};{1};0\n", App.Lat0, App.Lon0));
+			using (App app = new App(fresh: false))
+			{
+				Fix(app, outside);
+				app.Do(() => { app.Control<NumericUpDown>("__main_num").Value = 1; app.Control<NumericUpDown>("__main_nummsg").Value = 2; });
+				app.Click("__main_rbback");
+				Fix(app, inside);
+				app.Until(() => Shown(app, "__main_frmmsg"));
+				Assert.Equal("Дом", app.Text("__main_lblmsg"));
+				Assert.Equal("Купить хлеб", app.Text("__main_txtmsg"));
+				Assert.Contains("PlaySound: " + App.Dir + "/alert.wav valid WAV", app.Sounds);
+				app.Until(() => app.Text("__main_btnmsg") == "Закрыть через 1 секунд");
+				app.Until(() => !Shown(app, "__main_frmmsg"));
+				app.Run("__reminder_timgps_tick");
+				Assert.False(Shown(app, "__main_frmmsg"));
+				Fix(app, outside);
+				app.Run("__reminder_timgps_tick");
+				Fix(app, inside);
+				app.Until(() => Shown(app, "__main_frmmsg"));
+				app.Click("__main_btnstopmsg");
+				string count = app.Text("__main_btnmsg");
+				Thread.Sleep(1500);
+				Assert.True(Shown(app, "__main_frmmsg"));
+				Assert.Equal(count, app.Text("__main_btnmsg"));
+				app.Click("__main_btnmsg");
+				Assert.False(Shown(app, "__main_frmmsg"));
+			}
+		}
+
+		[Fact]
 		public void WithoutATargetOrAFixNothingIsGuidedAndTheCheckCanBeStopped()
 		{
 			using (App app = new App())
