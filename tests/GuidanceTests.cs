@@ -153,6 +153,9 @@ namespace Dbasic.Tests
 			Assert.Equal(8000, BitConverter.ToInt32(wav, 24));
 			Assert.Equal(4000, BitConverter.ToInt32(wav, 40));
 			Assert.Equal(new[] { "0x20000", "0x20001", "0x20011", "0x20009" }.Select(f => "PlaySound: " + file + " valid WAV flags=" + f).Concat(new[] { "PlaySound: stop flags=0x40" }), File.ReadAllLines(log));
+			start.Arguments = start.Arguments.Replace(" 440 500 50 8000", " 440 60000 50 44100");
+			Process.Start(start).WaitForExit();
+			Assert.Equal(44 + 2646000, new FileInfo(file).Length);
 		}
 	}
 }

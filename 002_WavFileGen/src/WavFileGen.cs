@@ -73,15 +73,15 @@ namespace WavFileGen
 		{
 			BinaryWriter bw = new BinaryWriter(File.Open(TempFile, FileMode.Create));
 
-			_RiffFmtWave rf = new _RiffFmtWave(frequency, duration, SampleRate, Amplitude);
-
 			try
 			{
+				_RiffFmtWave rf = new _RiffFmtWave(frequency, duration, SampleRate, Amplitude);
 				rf.Write(bw);
 			}
 			finally
 			{
-				// Closes the file even when writing throws, so the file is not left locked.
+				// Closes the file even when making or writing the wave throws, so the file is not
+				// left locked.
 				bw.Close();
 			}
 		}
@@ -170,7 +170,7 @@ namespace WavFileGen
 				// Number of samples is rate × milliseconds / 1000, computed in long so the product
 				// cannot overflow int. For example, 11025 Hz and 500 ms gives 5512 samples; any
 				// remainder is truncated.
-				int dataLength = (int)((long)(ulong)SampleRate * duration) / 1000;
+				int dataLength = (int)((long)(ulong)SampleRate * duration / 1000);
 				// With 8-bit mono, one byte per sample, so the data size equals the sample count.
 				_dataSize = (uint)(_bitsPerSample / 8) * _channels * (uint)dataLength;
 				// The 20 counts "WAVE" (4), the "fmt " ID and size (8), and the "data" ID and size
@@ -188,9 +188,9 @@ namespace WavFileGen
 				double t = 2.0 * Math.PI * frequency / SampleRate;
 				for (int i = 0; i < dataLength; i++)
 				{
-					// 8-bit PCM is unsigned, so the wave is centred on Amplitude. At the default
-					// of 127 it swings 0..254, which stays inside a byte.
-					_data[i] = (byte)(Amplitude + Amplitude * Math.Sin((double)i * t));
+					// 8-bit PCM is unsigned, so the wave is centred on 128. At the default
+					// of 127 it swings 1..255, which stays inside a byte.
+					_data[i] = (byte)(128 + Amplitude * Math.Sin((double)i * t));
 				}
 			}
 
