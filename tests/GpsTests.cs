@@ -40,10 +40,11 @@ namespace Dbasic.Tests
 				app.Click("__main_mnusavetrack");
 				string[] rows = app.Get(() => app.Control<CEnhancedTable>("__gpsexport_tbldb").dataTable.Rows.Cast<System.Data.DataRow>()
 					.Select(r => string.Join(";", r.ItemArray.Select(v => System.Convert.ToString(v, b4p.cul)))).ToArray());
-				Assert.Equal(2, rows.Length);
+				Assert.Equal(3, rows.Length);
 				Assert.StartsWith("1;TP000001;53.2619;50.2371166666667;2.6;", rows[0]);
 				Assert.EndsWith(";;45;;45", rows[0]);
-				Assert.StartsWith("2;TP000002;53.2629;50.2391166666667;2.6;", rows[1]);
+				Assert.StartsWith("2;TP000002;53.2619;50.2381166666667;2.6;", rows[1]);
+				Assert.StartsWith("3;TP000003;53.2629;50.2391166666667;2.6;", rows[2]);
 				app.Click("__gpsexport_mnuexport");
 				string[] lines = File.ReadAllLines(Directory.GetFiles(App.Tracks, "Track_*.csv").Single());
 				Assert.Equal(new[] { "ID;NAME;LAT;LONG;SPEED;DATE;DESC;DIRECTION;ProximityDistance;Altitude" }.Concat(rows), lines);

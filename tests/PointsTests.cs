@@ -41,6 +41,17 @@ namespace Dbasic.Tests
 			});
 		}
 
+		/// <summary>Each control is the one that a press at its middle reaches on its form.</summary>
+		static void Uncovered(App app, params string[] names)
+		{
+			foreach (string name in names)
+				Assert.True(app.Get(() =>
+				{
+					Control control = app.Control<Control>(name);
+					return control.Parent.GetChildAtPoint(new Point(control.Left + control.Width / 2, control.Top + control.Height / 2)) == control;
+				}), name + " is covered");
+		}
+
 		static bool Editing(App app) { return app.Get(() => app.Control<Control>("__reminder_pnledit").Visible); }
 
 		[Fact]
@@ -118,6 +129,7 @@ namespace Dbasic.Tests
 				Assert.EndsWith(": Начальная точка 'AutoPoint' сохранена.", app.Log[0]);
 				Assert.Equal("AutoPoint", app.Text("__main_ibto"));
 				app.Click("__main_ibto");
+				Uncovered(app, "__reminder_txtdesc", "__reminder_txtremindtext");
 				Add(app, "Родник", "вода", App.Lat0 + 0.001, App.Lon0 + 0.001);
 				Assert.EndsWith(";0;", Rows(app)[0].Substring(0, Rows(app)[0].IndexOf(";53")));
 				Assert.StartsWith("Родник;вода;0;go!;53.2629;50.2381166666667;", Rows(app)[1]);
@@ -141,6 +153,9 @@ namespace Dbasic.Tests
 			}
 			using (App app = new App(fresh: false))
 				Assert.Equal(rows, Rows(app));
+			File.AppendAllText(App.Points, "Поле;;сто;;53.2;50.2;0\n");
+			using (App app = new App(fresh: false))
+				Assert.Equal(rows, Rows(app));
 		}
 
 		[Fact]
@@ -149,6 +164,7 @@ namespace Dbasic.Tests
 			using (App app = new App())
 			{
 				app.Click("__main_mnureminder");
+				Uncovered(app, "__reminder_cboshowpoi", "__reminder_btndel");
 				Add(app, "Дом", "", App.Lat0, App.Lon0);
 				Add(app, "Лес", "", 55.75, 37.6166666);
 				Press(app, 0, 0);

@@ -152,6 +152,9 @@ namespace Dbasic {
             var__main_resx = "1".ToString(cul);
             var__main_resy = "1".ToString(cul);
         };
+        // A stage-1 resume after a malformed reminder file finds the columns made: it neither adds
+        // them again nor reloads the file, and keeps the rows read before the bad line.
+        if (__reminder_tblreminder.dataTable.Columns.Count == 0) {
         __reminder_tblreminder.AddCol(typeof(string), "Описание", 100, false);
         __reminder_tblreminder.AddCol(typeof(string), "Описание2", 100, false);
         __reminder_tblreminder.AddCol(typeof(double), "Расстояние ... метров", 170, false);
@@ -163,6 +166,7 @@ namespace Dbasic {
         // must match the field order of the semicolon-separated file.
         if (((System.IO.File.Exists(System.IO.Path.Combine(b4pdir,var__main_reminderfile)).ToString(cul).ToLower(cul)).ToLower(cul)==("true".ToLower(cul)) && (new System.IO.FileInfo(System.IO.Path.Combine(b4pdir,var__main_reminderfile)).Length > 5))) {
             __reminder_tblreminder.LoadCSV(var__main_reminderfile, ";"[0], bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
+        }
         }
         __reminder_setedit("reminder.tblReminder");
         __gpsexport_tbldb.AddCol(typeof(double), "ID", 30, bool.Parse("true".ToLower(cul)));
@@ -579,9 +583,9 @@ namespace Dbasic {
             __gpsexport_addtrackpoint();
         }
         else {
-            // A point is added only when both latitude and longitude differ from the last row,
-            // compared as text.
-            if (((string)__gpsexport_tbldb.GetCell("LAT", (int)(__gpsexport_tbldb.dataTable.DefaultView.Count - 1), true)!=(__main_gps.Latitude.ToString(cul)) && (string)__gpsexport_tbldb.GetCell("LONG", (int)(__gpsexport_tbldb.dataTable.DefaultView.Count - 1), true)!=(__main_gps.Longitude.ToString(cul)))) {
+            // A point is added when latitude or longitude differs from the last row, compared as
+            // text.
+            if (((string)__gpsexport_tbldb.GetCell("LAT", (int)(__gpsexport_tbldb.dataTable.DefaultView.Count - 1), true)!=(__main_gps.Latitude.ToString(cul)) || (string)__gpsexport_tbldb.GetCell("LONG", (int)(__gpsexport_tbldb.dataTable.DefaultView.Count - 1), true)!=(__main_gps.Longitude.ToString(cul)))) {
                 __gpsexport_addtrackpoint();
             }
         };

@@ -19,14 +19,13 @@ public partial class b4p{
 				System.IO.Directory.CreateDirectory(System.IO.Path.Combine(b4pdir, pathToFold));
 			}
 
-			// The date and time come from two separate reads of the clock, so a run that spans a
-			// second or midnight can mix parts of two moments. The '/' and ':' from the formats
+			// The date and time come from one read of the clock. The '/' and ':' from the formats
 			// are replaced because neither is allowed in a file name.
-			var__gpsexport_exportfilename="Track_"+new System.DateTime((long)System.DateTime.Now.Ticks).ToString(dateFormat, cul).Replace("/", "-")+"_"+new System.DateTime((long)System.DateTime.Now.Ticks).ToString(timeFormat, cul).Replace(":", "-")+".csv";
-			// When the name is taken, "1" is appended after ".csv", so the file no longer ends in
-			// that extension. A second clash within the same second is not checked.
-			if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, pathToFold+"\\"+var__gpsexport_exportfilename)).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
-				var__gpsexport_exportfilename=var__gpsexport_exportfilename+"1";
+			System.DateTime exportTime = System.DateTime.Now;
+			var__gpsexport_exportfilename="Track_"+exportTime.ToString(dateFormat, cul).Replace("/", "-")+"_"+exportTime.ToString(timeFormat, cul).Replace(":", "-")+".csv";
+			// While the name is taken, "1" is added before ".csv".
+			while (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, pathToFold+"\\"+var__gpsexport_exportfilename)).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+				var__gpsexport_exportfilename=var__gpsexport_exportfilename.Replace(".csv", "1.csv");
 			}
 			 
 			__gpsexport_tbldb.SaveCSV(pathToFold+"\\"+var__gpsexport_exportfilename, ";"[0], /* TRUE/FALSE */bool.Parse("true".ToLower(cul)));

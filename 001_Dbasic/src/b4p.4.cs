@@ -1428,7 +1428,8 @@ namespace Dbasic
 		    __reminder_btndel.Left = 5;
 		    __reminder_btndel.Top = 230;
 		    __reminder_btndel.Width = 110;
-		    __reminder_btndel.Height = 35;
+		    // Height 15 leaves the band 245..265 below it to the point combo.
+		    __reminder_btndel.Height = 15;
 		    __reminder_btndel.Text = "Удалить точку";
 		    __reminder_btndel.BackColor = Color.FromArgb(-2830136);
 		    __reminder_btndel.ForeColor = Color.FromArgb(-16777216);
@@ -1443,12 +1444,11 @@ namespace Dbasic
 		    __reminder_tblreminder = new CEnhancedTable(this,"__reminder_tblreminder");
 		    __reminder_tblreminder.name = "__reminder_tblreminder";
 		    __reminder_tblreminder.Left = 5;
-		    // The table starts at y = 35, the same band as the description boxes at 38 and 60, so
-		    // it overlaps them.
-		    __reminder_tblreminder.Top = 35;
+		    // The table starts at y = 85, below the description boxes at 38 and 60.
+		    __reminder_tblreminder.Top = 85;
 		    __reminder_tblreminder.Width = 230;
-		    // Top 35 plus Height 150 ends at y = 185, just above the status label at 190.
-		    __reminder_tblreminder.Height = 150;
+		    // Top 85 plus Height 100 ends at y = 185, just above the status label at 190.
+		    __reminder_tblreminder.Height = 100;
 		    __reminder_tblreminder.Text = "";
 		    __reminder_tblreminder.propColor = Color.FromArgb(-657931);
 		    __reminder_tblreminder.ForeColor = Color.FromArgb(-16777216);

@@ -359,14 +359,13 @@ namespace Dbasic
 					}
 					else if ((Double)(var_b == "" ? 0 : Double.Parse(var_b, cul)) < 0)
 					{
-						// The acos argument can drift just outside [-1, 1] through rounding, or
-						// divide by zero when the points coincide (var_e = 0). Either case yields
-						// NaN or throws, which sends control to the catch and zeroes the results.
-						var_t = ((Double)(Math.Acos((Math.Sin((Double)(var_g == "" ? 0 : Double.Parse(var_g, cul))) - Math.Sin((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))) * Math.Cos((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul)))) / (Math.Sin((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul))) * Math.Cos((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))))))).ToString(cul);
+						// The acos argument can drift just outside [-1, 1] through rounding, so it
+						// is held inside that range in both branches.
+						var_t = ((Double)(Math.Acos(Math.Max(-1, Math.Min(1, (Math.Sin((Double)(var_g == "" ? 0 : Double.Parse(var_g, cul))) - Math.Sin((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))) * Math.Cos((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul)))) / (Math.Sin((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul))) * Math.Cos((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))))))))).ToString(cul);
 					}
 					else
 					{
-						var_t = ((Double)(6.28318530717958 - Math.Acos((Math.Sin((Double)(var_g == "" ? 0 : Double.Parse(var_g, cul))) - Math.Sin((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))) * Math.Cos((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul)))) / (Math.Sin((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul))) * Math.Cos((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))))))).ToString(cul);
+						var_t = ((Double)(6.28318530717958 - Math.Acos(Math.Max(-1, Math.Min(1, (Math.Sin((Double)(var_g == "" ? 0 : Double.Parse(var_g, cul))) - Math.Sin((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))) * Math.Cos((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul)))) / (Math.Sin((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul))) * Math.Cos((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))))))))).ToString(cul);
 					}
 				}
 
