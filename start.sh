@@ -3,5 +3,5 @@
 # xvfb-run when there is no DISPLAY. GPS_NMEA_FILE (e.g. stubs/walk.nmea) names a GPS replay.
 cd "$(dirname "$0")"
 export MONO_IOMAP=all PATH="$PWD/stubs:$PATH"
-if [ -n "$DISPLAY" ]; then exec mono 001_Dbasic/bin/Debug/net48/Dbasic.exe "$@"; fi
-exec xvfb-run -a -s "-screen 0 480x692x24" mono 001_Dbasic/bin/Debug/net48/Dbasic.exe "$@"
+if [ -n "$DISPLAY" ]; then exec mono Dbasic/bin/Debug/net48/Dbasic.exe "$@"; fi
+exec xvfb-run -a -s "-screen 0 480x692x24" mono Dbasic/bin/Debug/net48/Dbasic.exe "$@"
