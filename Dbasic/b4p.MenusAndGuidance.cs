@@ -79,19 +79,17 @@ namespace Dbasic
 				// cleared so the UI does not show a guidance state that is not active.
 				if (__main_showtarget() == "0")
 				{
-					int count;
-					count = (int)MessageBox.Show("Выберите точку куда идти.", "ВНИМАНИЕ:", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-					count.ToString(cul);
+					MessageBox.Show("Выберите точку куда идти.", "ВНИМАНИЕ:", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 					__main_rbback.Checked = bool.Parse(("false").ToLower(cul));
 					return "";
 				}
 
 				// Prepends to the log so that the newest entry stays on top. An empty
 				// var__reminder_tabrow selects row 0.
-				__main_txtlog.Text = (new DateTime((long)(Double)DateTime.Now.Ticks)).ToString(timeFormat, cul) + ": Идем к точке '" + (String)(__reminder_tblreminder.GetCell(__reminder_tblreminder.TableStyles[0].GridColumnStyles[0].MappingName, (int)((var__reminder_tabrow == "") ? 0 : Double.Parse(var__reminder_tabrow, cul)), true)) + "'" + "\r\n" + __main_txtlog.Text;
+				__main_txtlog.Text = DateTime.Now.ToString(timeFormat, cul) + ": Идем к точке '" + __reminder_tblreminder.GetCell(__reminder_tblreminder.TableStyles[0].GridColumnStyles[0].MappingName, (int)((var__reminder_tabrow == "") ? 0 : Double.Parse(var__reminder_tabrow, cul)), true) + "'" + "\r\n" + __main_txtlog.Text;
 				Application.DoEvents();
 				// The numeric field is in seconds; the timer needs milliseconds, e.g. 5 → 5000.
-				__reminder_timgps.Interval = (int)((Double)((Double)__main_num.Value * 1000));
+				__reminder_timgps.Interval = (int)((Double)__main_num.Value * 1000);
 				__reminder_timgps.Enabled = bool.Parse(("true").ToLower(cul));
 				// Calls the tick once directly so that the first guidance arrives at once rather
 				// than after a full interval.
@@ -141,23 +139,23 @@ namespace Dbasic
 
 		private string __main_changetovga()
 		{
-			string var_c = "";
-			string var_l = "";
-			double var_n;
-			double var_o;
+			string var_name = "";
+			string var_index = "";
+			double var_counter;
+			double var_ubound;
 
 			try
 			{
 				var__main_controls = Other.GetControls("main", "");
-				var_l = "0";
+				var_index = "0";
 				// Walks every control of the "main" form and scales position and size by
 				// var__main_resx and var__main_resy. An empty factor string counts as 0 and
 				// collapses the control, so both must be set before calling this. Calling it twice
 				// compounds the scale, e.g. 2 × 2 = 4.
-				for (var_o = ((Array)var__main_controls).GetLength(0) - 1, var_n = Double.Parse(var_l, cul); var_n <= var_o; var_l = (var_n = var_n + 1).ToString(cul))
+				for (var_ubound = ((Array)var__main_controls).GetLength(0) - 1, var_counter = Double.Parse(var_index, cul); var_counter <= var_ubound; var_index = (var_counter = var_counter + 1).ToString(cul))
 				{
-					var_c = ((String[])var__main_controls)[(int)((var_l == "") ? 0 : Double.Parse(var_l, cul))];
-					switch (Other.ControlType("main", var_c == null ? "" : var_c))
+					var_name = ((String[])var__main_controls)[(int)((var_index == "") ? 0 : Double.Parse(var_index, cul))];
+					switch (Other.ControlType("main", var_name == null ? "" : var_name))
 					{
 						case "ListBox":
 						case "NumUpDown":
@@ -174,7 +172,7 @@ namespace Dbasic
 							// Controls are looked up as "_" plus the fixed, lower-cased name; a
 							// type listed here that is missing from htControls throws a cast or
 							// null error, which ends the whole loop through ShowError.
-							Control control = (Control)htControls["_" + Dbasic.Other.FixRuntimeControlName(var_c == null ? "" : var_c, "main").ToLower(cul)];
+							Control control = (Control)htControls["_" + Dbasic.Other.FixRuntimeControlName(var_name == null ? "" : var_name, "main").ToLower(cul)];
 							control.Left = (int)((var__main_resx == "" ? 0 : Double.Parse(var__main_resx, cul)) * control.Left);
 							control.Top = (int)((var__main_resy == "" ? 0 : Double.Parse(var__main_resy, cul)) * control.Top);
 							control.Height = (int)((var__main_resy == "" ? 0 : Double.Parse(var__main_resy, cul)) * control.Height);
@@ -241,7 +239,7 @@ namespace Dbasic
 		{
 			try
 			{
-				((IChecked)htControls["__main_mnuonlymax"]).Checked = bool.Parse((!(((IChecked)htControls["__main_mnuonlymax"]).Checked.ToString(cul).ToLower(cul).ToLower(cul) == "true")).ToString(cul).ToLower(cul).ToLower(cul));
+				((IChecked)htControls["__main_mnuonlymax"]).Checked = !((IChecked)htControls["__main_mnuonlymax"]).Checked;
 				return "";
 			}
 			catch (Exception __ex__)
@@ -261,19 +259,13 @@ namespace Dbasic
 		/// </summary>
 		private string __reminder_distancecourse()
 		{
-			string var_a = "";
-			string var_b = "";
-			string var_c = "";
-			string var_d = "";
-			string var_e = "";
-			string var_g = "";
-			string var_i = "";
-			string var_m = "";
-			string var_o = "";
-			string var_q = "";
-			string var_r = "";
-			string var_s = "";
-			string var_t = "";
+			string var_sinlondiff = "";
+			string var_lat1 = "";
+			string var_angle = "";
+			string var_lat2 = "";
+			string var_lon1 = "";
+			string var_lon2 = "";
+			string var_course = "";
 
 			int err__internal = 0;
 			try
@@ -283,19 +275,13 @@ namespace Dbasic
 				// of retrying the calculation.
 				if (err__reminder_distancecourse > 0)
 				{
-					var_t = this.localVars[12];
-					var_s = this.localVars[11];
-					var_r = this.localVars[10];
-					var_q = this.localVars[9];
-					var_o = this.localVars[8];
-					var_m = this.localVars[7];
-					var_i = this.localVars[6];
-					var_g = this.localVars[5];
-					var_e = this.localVars[4];
-					var_d = this.localVars[3];
-					var_c = this.localVars[2];
-					var_b = this.localVars[1];
-					var_a = this.localVars[0];
+					var_course = this.localVars[6];
+					var_lon2 = this.localVars[5];
+					var_lon1 = this.localVars[4];
+					var_lat2 = this.localVars[3];
+					var_angle = this.localVars[2];
+					var_lat1 = this.localVars[1];
+					var_sinlondiff = this.localVars[0];
 					if (err__reminder_distancecourse == 1)
 					{
 						err__reminder_distancecourse = 0;
@@ -307,71 +293,71 @@ namespace Dbasic
 					}
 				}
 
-				var_d = ((String[])var__reminder_poi1)[0] ?? "";
-				var_i = ((String[])var__reminder_poi1)[1] ?? "";
-				var_g = ((String[])var__reminder_poi2)[0] ?? "";
-				var_r = ((String[])var__reminder_poi2)[1] ?? "";
+				var_lat1 = ((String[])var__reminder_poi1)[0] ?? "";
+				var_lon1 = ((String[])var__reminder_poi1)[1] ?? "";
+				var_lat2 = ((String[])var__reminder_poi2)[0] ?? "";
+				var_lon2 = ((String[])var__reminder_poi2)[1] ?? "";
 				// From here on a failure is retried through the state-1 path; exceptions from
 				// reading the input arrays above go straight to ShowError instead.
 				err__internal = 1;
 				// Longitudes are negated here, so west is positive from this point on; the sign
-				// tests on var_b below rely on that convention when choosing between the two
-				// course branches.
-				var_d = ((Double)((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul)) * 3.14159265358979 / 180)).ToString(cul);
-				var_i = ((Double)(0 - (Double)(var_i == "" ? 0 : Double.Parse(var_i, cul)) * 3.14159265358979 / 180)).ToString(cul);
-				var_g = ((Double)((Double)(var_g == "" ? 0 : Double.Parse(var_g, cul)) * 3.14159265358979 / 180)).ToString(cul);
-				var_r = ((Double)(0 - (Double)(var_r == "" ? 0 : Double.Parse(var_r, cul)) * 3.14159265358979 / 180)).ToString(cul);
+				// tests on var_sinlondiff below rely on that convention when choosing between the
+				// two course branches.
+				var_lat1 = ((var_lat1 == "" ? 0 : Double.Parse(var_lat1, cul)) * Math.PI / 180).ToString(cul);
+				var_lon1 = (0 - (var_lon1 == "" ? 0 : Double.Parse(var_lon1, cul)) * Math.PI / 180).ToString(cul);
+				var_lat2 = ((var_lat2 == "" ? 0 : Double.Parse(var_lat2, cul)) * Math.PI / 180).ToString(cul);
+				var_lon2 = (0 - (var_lon2 == "" ? 0 : Double.Parse(var_lon2, cul)) * Math.PI / 180).ToString(cul);
 				// Haversine central angle in radians. "* new DDouble(2)" stands where a square is
 				// needed, so its meaning depends on DDouble's operator; do not rewrite it without
 				// checking that type.
-				var_e = ((Double)(2 * Math.Asin(Math.Sqrt(Math.Sin(((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul)) - (Double)(var_g == "" ? 0 : Double.Parse(var_g, cul))) / 2) * new DDouble(2) + Math.Cos((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))) * Math.Cos((Double)(var_g == "" ? 0 : Double.Parse(var_g, cul))) * (Math.Sin(((Double)(var_i == "" ? 0 : Double.Parse(var_i, cul)) - (Double)(var_r == "" ? 0 : Double.Parse(var_r, cul))) / 2) * new DDouble(2)))))).ToString(cul);
-				((String[])var__reminder_res)[0] = ((Double)((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul)) * 180 * 60 * 1852 / 3.14159265358979)).ToString(cul);
+				var_angle = (2 * Math.Asin(Math.Sqrt(Math.Sin(((var_lat1 == "" ? 0 : Double.Parse(var_lat1, cul)) - (var_lat2 == "" ? 0 : Double.Parse(var_lat2, cul))) / 2) * new DDouble(2) + Math.Cos(var_lat1 == "" ? 0 : Double.Parse(var_lat1, cul)) * Math.Cos(var_lat2 == "" ? 0 : Double.Parse(var_lat2, cul)) * (Math.Sin(((var_lon1 == "" ? 0 : Double.Parse(var_lon1, cul)) - (var_lon2 == "" ? 0 : Double.Parse(var_lon2, cul))) / 2) * new DDouble(2))))).ToString(cul);
+				((String[])var__reminder_res)[0] = ((var_angle == "" ? 0 : Double.Parse(var_angle, cul)) * 180 * 60 * 1852 / Math.PI).ToString(cul);
 				// At a pole the course is undefined, so a fixed course is chosen: 180° from the
 				// north pole, otherwise 360°. The 1e-7 threshold also catches latitudes within a
 				// tiny distance of a pole.
-				if (Math.Cos((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))) < 0.0000001)
+				if (Math.Cos(var_lat1 == "" ? 0 : Double.Parse(var_lat1, cul)) < 0.0000001)
 				{
-					if ((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul)) > 0)
+					if ((var_lat1 == "" ? 0 : Double.Parse(var_lat1, cul)) > 0)
 					{
-						var_t = "3.14159265358979";
+						var_course = Math.PI.ToString(cul);
 					}
 					else
 					{
-						var_t = ((Double)(6.28318530717958)).ToString(cul);
+						var_course = (2 * Math.PI).ToString(cul);
 					}
 				}
 				else
 				{
-					// var_b is the sine of the longitude difference. When it is near zero both
-					// points lie on one meridian and acos would be unstable, so the course is set
-					// to due south (π) or due north (2π) by comparing latitudes.
-					var_b = ((Double)(Math.Sin((Double)(var_r == "" ? 0 : Double.Parse(var_r, cul)) - (Double)(var_i == "" ? 0 : Double.Parse(var_i, cul))))).ToString(cul);
-					if (Math.Abs((Double)(var_b == "" ? 0 : Double.Parse(var_b, cul))) < 0.0000001)
+					// var_sinlondiff is the sine of the longitude difference. When it is near zero
+					// both points lie on one meridian and acos would be unstable, so the course is
+					// set to due south (π) or due north (2π) by comparing latitudes.
+					var_sinlondiff = Math.Sin((var_lon2 == "" ? 0 : Double.Parse(var_lon2, cul)) - (var_lon1 == "" ? 0 : Double.Parse(var_lon1, cul))).ToString(cul);
+					if (Math.Abs(var_sinlondiff == "" ? 0 : Double.Parse(var_sinlondiff, cul)) < 0.0000001)
 					{
-						if ((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul)) > (Double)(var_g == "" ? 0 : Double.Parse(var_g, cul)))
+						if ((var_lat1 == "" ? 0 : Double.Parse(var_lat1, cul)) > (var_lat2 == "" ? 0 : Double.Parse(var_lat2, cul)))
 						{
-							var_t = "3.14159265358979";
+							var_course = Math.PI.ToString(cul);
 						}
 						else
 						{
-							var_t = ((Double)(6.28318530717958)).ToString(cul);
+							var_course = (2 * Math.PI).ToString(cul);
 						}
 					}
-					else if ((Double)(var_b == "" ? 0 : Double.Parse(var_b, cul)) < 0)
+					else if ((var_sinlondiff == "" ? 0 : Double.Parse(var_sinlondiff, cul)) < 0)
 					{
 						// The acos argument can drift just outside [-1, 1] through rounding, so it
 						// is held inside that range in both branches.
-						var_t = ((Double)(Math.Acos(Math.Max(-1, Math.Min(1, (Math.Sin((Double)(var_g == "" ? 0 : Double.Parse(var_g, cul))) - Math.Sin((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))) * Math.Cos((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul)))) / (Math.Sin((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul))) * Math.Cos((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))))))))).ToString(cul);
+						var_course = Math.Acos(Math.Max(-1, Math.Min(1, (Math.Sin(var_lat2 == "" ? 0 : Double.Parse(var_lat2, cul)) - Math.Sin(var_lat1 == "" ? 0 : Double.Parse(var_lat1, cul)) * Math.Cos(var_angle == "" ? 0 : Double.Parse(var_angle, cul))) / (Math.Sin(var_angle == "" ? 0 : Double.Parse(var_angle, cul)) * Math.Cos(var_lat1 == "" ? 0 : Double.Parse(var_lat1, cul)))))).ToString(cul);
 					}
 					else
 					{
-						var_t = ((Double)(6.28318530717958 - Math.Acos(Math.Max(-1, Math.Min(1, (Math.Sin((Double)(var_g == "" ? 0 : Double.Parse(var_g, cul))) - Math.Sin((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))) * Math.Cos((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul)))) / (Math.Sin((Double)(var_e == "" ? 0 : Double.Parse(var_e, cul))) * Math.Cos((Double)(var_d == "" ? 0 : Double.Parse(var_d, cul))))))))).ToString(cul);
+						var_course = (2 * Math.PI - Math.Acos(Math.Max(-1, Math.Min(1, (Math.Sin(var_lat2 == "" ? 0 : Double.Parse(var_lat2, cul)) - Math.Sin(var_lat1 == "" ? 0 : Double.Parse(var_lat1, cul)) * Math.Cos(var_angle == "" ? 0 : Double.Parse(var_angle, cul))) / (Math.Sin(var_angle == "" ? 0 : Double.Parse(var_angle, cul)) * Math.Cos(var_lat1 == "" ? 0 : Double.Parse(var_lat1, cul))))))).ToString(cul);
 					}
 				}
 
-				((String[])var__reminder_res)[1] = ((Double)((Double)(var_t == "" ? 0 : Double.Parse(var_t, cul)) * 180 / 3.14159265358979)).ToString(cul);
-				((String[])var__reminder_res)[2] = ((Double)(((var_q = ((String[])var__reminder_res)[0]) == null ? 0 : Double.Parse(var_q == "" ? "0" : var_q, cul)) * Math.Cos((Double)(var_t == "" ? 0 : Double.Parse(var_t, cul)) - 3.14159265358979 / 2))).ToString(cul);
-				((String[])var__reminder_res)[3] = ((Double)(((var_o = ((String[])var__reminder_res)[0]) == null ? 0 : Double.Parse(var_o == "" ? "0" : var_o, cul)) * Math.Sin((Double)(var_t == "" ? 0 : Double.Parse(var_t, cul)) - 3.14159265358979 / 2))).ToString(cul);
+				((String[])var__reminder_res)[1] = ((var_course == "" ? 0 : Double.Parse(var_course, cul)) * 180 / Math.PI).ToString(cul);
+				((String[])var__reminder_res)[2] = (Double.Parse(((String[])var__reminder_res)[0], cul) * Math.Cos((var_course == "" ? 0 : Double.Parse(var_course, cul)) - Math.PI / 2)).ToString(cul);
+				((String[])var__reminder_res)[3] = (Double.Parse(((String[])var__reminder_res)[0], cul) * Math.Sin((var_course == "" ? 0 : Double.Parse(var_course, cul)) - Math.PI / 2)).ToString(cul);
 				return "";
 			}
 			catch (Exception __ex__)
@@ -380,7 +366,7 @@ namespace Dbasic
 				{
 					lastError = __ex__;
 					err__reminder_distancecourse = err__internal;
-					this.localVars = new String[] { var_a, var_b, var_c, var_d, var_e, var_g, var_i, var_m, var_o, var_q, var_r, var_s, var_t };
+					this.localVars = new String[] { var_sinlondiff, var_lat1, var_angle, var_lat2, var_lon1, var_lon2, var_course };
 					return __reminder_distancecourse();
 				}
 				ShowError(__ex__, "__reminder_distancecourse");
@@ -401,7 +387,7 @@ namespace Dbasic
 						// State 1 is a failed mail launch: the message is shown once and the
 						// handler returns without retrying.
 						err__bebackabout_btnmail_click = 0;
-						((int)MessageBox.Show("of email creation", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1)).ToString(cul);
+						MessageBox.Show("of email creation", "Error:", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
 						return "";
 					}
 				}
@@ -433,8 +419,8 @@ namespace Dbasic
 		/// </summary>
 		private string __reminder_setedit(string var__reminder_table)
 		{
-			string var_a = "";
-			string var_b = "";
+			string var_scrollhevent = "";
+			string var_scrollvevent = "";
 
 			try
 			{
@@ -480,24 +466,24 @@ namespace Dbasic
 				__reminder_pnledit.BackColor = Color.FromArgb(((CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__reminder_tablename, "reminder").ToLower(cul)]).propColor.ToArgb());
 				__reminder_txtedit.BackColor = Color.FromArgb(((CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__reminder_tablename, "reminder").ToLower(cul)]).propColor.ToArgb());
 				__reminder_o.Value = __reminder_obj.GetProperty("Controls");
-				var_a = "__reminder_eventscrollh";
-				htControls.Remove(var_a);
-				htControls.Add(var_a, new Door.Event(__reminder_o.GetProperty("Item", 0), "ValueChanged"));
-				if (!CEnhancedObject.htShemotAzamim.Contains((Door.Event)htControls[var_a]))
+				var_scrollhevent = "__reminder_eventscrollh";
+				htControls.Remove(var_scrollhevent);
+				htControls.Add(var_scrollhevent, new Door.Event(__reminder_o.GetProperty("Item", 0), "ValueChanged"));
+				if (!CEnhancedObject.htShemotAzamim.Contains(htControls[var_scrollhevent]))
 				{
-					CEnhancedObject.htShemotAzamim.Add((Door.Event)htControls[var_a], var_a);
+					CEnhancedObject.htShemotAzamim.Add(htControls[var_scrollhevent], var_scrollhevent);
 				}
 
-				CEnhancedObject.AddEventsForUnknownControls((Door.Event)htControls[var_a], var_a);
-				var_b = "__reminder_eventscrollv";
-				htControls.Remove(var_b);
-				htControls.Add(var_b, new Door.Event(__reminder_o.GetProperty("Item", 1), "ValueChanged"));
-				if (!CEnhancedObject.htShemotAzamim.Contains((Door.Event)htControls[var_b]))
+				CEnhancedObject.AddEventsForUnknownControls(htControls[var_scrollhevent], var_scrollhevent);
+				var_scrollvevent = "__reminder_eventscrollv";
+				htControls.Remove(var_scrollvevent);
+				htControls.Add(var_scrollvevent, new Door.Event(__reminder_o.GetProperty("Item", 1), "ValueChanged"));
+				if (!CEnhancedObject.htShemotAzamim.Contains(htControls[var_scrollvevent]))
 				{
-					CEnhancedObject.htShemotAzamim.Add((Door.Event)htControls[var_b], var_b);
+					CEnhancedObject.htShemotAzamim.Add(htControls[var_scrollvevent], var_scrollvevent);
 				}
 
-				CEnhancedObject.AddEventsForUnknownControls((Door.Event)htControls[var_b], var_b);
+				CEnhancedObject.AddEventsForUnknownControls(htControls[var_scrollvevent], var_scrollvevent);
 				return "";
 			}
 			catch (Exception __ex__)
@@ -510,56 +496,50 @@ namespace Dbasic
 
 		private string __reminder_timer1_tick()
 		{
-			string var_a = "";
-			string var_b = "";
-			string var_c = "";
-			string var_d = "";
-			string var_e = "";
-			string var_g = "";
-			string var_i = "";
-			string var_m = "";
-			string var_o = "";
-			string var_q = "";
-			string var_r = "";
-			string var_s = "";
-			string var_t = "";
+			string var_rowheight = "";
+			string var_column = "";
+			string var_y = "";
+			string var_header = "";
+			string var_margin = "";
+			string var_row = "";
+			string var_rowoffset = "";
 
 			try
 			{
 				// One-shot timer: disabled first so the panel is placed only once per MouseDown,
 				// with the 10 ms interval set in __reminder_setedit.
 				__reminder_timer1.Enabled = bool.Parse(("false").ToLower(cul));
-				var_i = ((String[])var__reminder_edittable)[2];
-				if (LCompareEqual(var_i == null ? "" : var_i, "0"))
+				var_rowheight = ((String[])var__reminder_edittable)[2];
+				if (LCompareEqual(var_rowheight == null ? "" : var_rowheight, "0"))
 				{
 					__reminder_calcrowsize();
 				}
 
-				__reminder_pnledit.Left = (int)Double.Parse(__reminder_calccolumnposition(((CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__reminder_tablename, "reminder").ToLower(cul)]).dataTable.Columns[(var_m = ((String[])var__reminder_edittable)[0]) == null ? "" : var_m].Ordinal.ToString(cul)), cul);
-				// var_s is the click offset within its row, (y − header) mod rowHeight; e.g. (95 −
-				// 20) % 16 = 11. A row height of 0 yields NaN, so row size is computed first
+				__reminder_pnledit.Left = (int)Double.Parse(__reminder_calccolumnposition(((CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__reminder_tablename, "reminder").ToLower(cul)]).dataTable.Columns[(var_column = ((String[])var__reminder_edittable)[0]) == null ? "" : var_column].Ordinal.ToString(cul)), cul);
+				// var_rowoffset is the click offset within its row, (y − header) mod rowHeight; e.g.
+				// (95 − 20) % 16 = 11. A row height of 0 yields NaN, so row size is computed first
 				// whenever index 2 is "0".
-				var_s = ((Double)((((var_e = ((String[])var__reminder_edittable)[5]) == null ? 0 : Double.Parse(var_e == "" ? "0" : var_e, cul)) - ((var_a = ((String[])var__reminder_edittable)[3]) == null ? 0 : Double.Parse(var_a == "" ? "0" : var_a, cul))) % ((var_r = ((String[])var__reminder_edittable)[2]) == null ? 0 : Double.Parse(var_r == "" ? "0" : var_r, cul)))).ToString(cul);
+				var_rowoffset = ((((var_y = ((String[])var__reminder_edittable)[5]) == null ? 0 : Double.Parse(var_y == "" ? "0" : var_y, cul)) - ((var_header = ((String[])var__reminder_edittable)[3]) == null ? 0 : Double.Parse(var_header == "" ? "0" : var_header, cul))) % ((var_rowheight = ((String[])var__reminder_edittable)[2]) == null ? 0 : Double.Parse(var_rowheight == "" ? "0" : var_rowheight, cul))).ToString(cul);
 				// If the click is within the edge margin of a row (5 px on PPC, 1 px otherwise,
 				// set in __reminder_setedit), it is treated as belonging to the previous row, so Y
 				// is moved up by one row height.
-				if ((Double)(var_s == "" ? 0 : Double.Parse(var_s, cul)) < (Double)((var_g = ((String[])var__reminder_edittable)[6]) == null ? 0 : Double.Parse(var_g == "" ? "0" : var_g, cul)))
+				if ((var_rowoffset == "" ? 0 : Double.Parse(var_rowoffset, cul)) < ((var_margin = ((String[])var__reminder_edittable)[6]) == null ? 0 : Double.Parse(var_margin == "" ? "0" : var_margin, cul)))
 				{
-					((String[])var__reminder_edittable)[5] = ((Double)(((var_t = ((String[])var__reminder_edittable)[5]) == null ? 0 : Double.Parse(var_t == "" ? "0" : var_t, cul)) - ((var_b = ((String[])var__reminder_edittable)[2]) == null ? 0 : Double.Parse(var_b == "" ? "0" : var_b, cul)))).ToString(cul);
+					((String[])var__reminder_edittable)[5] = (((var_y = ((String[])var__reminder_edittable)[5]) == null ? 0 : Double.Parse(var_y == "" ? "0" : var_y, cul)) - ((var_rowheight = ((String[])var__reminder_edittable)[2]) == null ? 0 : Double.Parse(var_rowheight == "" ? "0" : var_rowheight, cul))).ToString(cul);
 				}
 
 				// Top = click Y + table Top − offset within row, which aligns the edit panel to
 				// the top of the row.
-				__reminder_pnledit.Top = (int)(((var_c = ((String[])var__reminder_edittable)[5]) == null ? 0 : Double.Parse(var_c == "" ? "0" : var_c, cul)) + ((CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__reminder_tablename, "reminder").ToLower(cul)]).Top - (Double)(var_s == "" ? 0 : Double.Parse(var_s, cul)));
+				__reminder_pnledit.Top = (int)(((var_y = ((String[])var__reminder_edittable)[5]) == null ? 0 : Double.Parse(var_y == "" ? "0" : var_y, cul)) + ((CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__reminder_tablename, "reminder").ToLower(cul)]).Top - (var_rowoffset == "" ? 0 : Double.Parse(var_rowoffset, cul)));
 				// Panel width is the column width plus 20; the text box (width − 27) and accept
 				// button (left = width − 25) are laid out against it, so change these three
 				// together.
-				__reminder_pnledit.Width = (int)(((CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__reminder_tablename, "reminder").ToLower(cul)]).TableStyles[0].GridColumnStyles[(var_d = ((String[])var__reminder_edittable)[0]) == null ? "" : var_d].Width + 20);
-				__reminder_txtedit.Width = (int)(__reminder_pnledit.Width - 27);
-				__reminder_btnaccept.Left = (int)(__reminder_pnledit.Width - 25);
+				__reminder_pnledit.Width = ((CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__reminder_tablename, "reminder").ToLower(cul)]).TableStyles[0].GridColumnStyles[(var_column = ((String[])var__reminder_edittable)[0]) == null ? "" : var_column].Width + 20;
+				__reminder_txtedit.Width = __reminder_pnledit.Width - 27;
+				__reminder_btnaccept.Left = __reminder_pnledit.Width - 25;
 				__reminder_pnledit.Visible = bool.Parse(("true").ToLower(cul));
-				__reminder_txtedit.Text = (String)(((CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__reminder_tablename, "reminder").ToLower(cul)]).GetCell(((var_o = ((String[])var__reminder_edittable)[0]) != null) ? var_o : "", (int)(((var_q = ((String[])var__reminder_edittable)[1]) == null ? 0 : Double.Parse(var_q == "" ? "0" : var_q, cul))), true));
-				__reminder_txtedit.SelectionLength = (int)((Double)__reminder_txtedit.Text.Length);
+				__reminder_txtedit.Text = (String)(((CEnhancedTable)htControls["_" + Dbasic.Other.FixRuntimeControlName(var__reminder_tablename, "reminder").ToLower(cul)]).GetCell(((var_column = ((String[])var__reminder_edittable)[0]) != null) ? var_column : "", (int)(((var_row = ((String[])var__reminder_edittable)[1]) == null ? 0 : Double.Parse(var_row == "" ? "0" : var_row, cul))), true));
+				__reminder_txtedit.SelectionLength = __reminder_txtedit.Text.Length;
 				__reminder_txtedit.Focus();
 				return "";
 			}

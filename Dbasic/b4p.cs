@@ -376,22 +376,22 @@ var__main_regn0 = new string[/*UBound*/-1 + 1] ;var__main_regn1 = new string[/*U
 return "";
 }
 string __reminder_cboshowpoi_selectionchanged(string var__reminder_index , string var__reminder_value) {
-string var_ure = "" , var_DinX = "" , var_DinY = "";
+string var_url = "" , var_x = "" , var_y = "";
 try {
 // Index 1 opens the selected table row on the Yandex map. The ll parameter is given as Y then X,
 // rounded to 6 decimals.
-if(LCompareEqual(var__reminder_index , "1")){ var_DinX = System.Math.Round(Convert.ToDouble(__reminder_tblreminder.GetCell( "X" 
-, (int)(Convert.ToDouble( __reminder_tblreminder.CurrentCell.RowNumber)) , false)) , 6).ToString(cul);
-var_DinY = System.Math.Round(Convert.ToDouble(__reminder_tblreminder.GetCell( "Y" 
-, (int)(Convert.ToDouble( __reminder_tblreminder.CurrentCell.RowNumber)) , false)) , 6).ToString(cul);
-var_ure = "http://maps.yandex.ru/?ll=" + var_DinY + "," + var_DinX;
-Other.Shell( var_ure, "");
+if(LCompareEqual(var__reminder_index , "1")){ var_x = System.Math.Round(Convert.ToDouble(__reminder_tblreminder.GetCell( "X" 
+, __reminder_tblreminder.CurrentCell.RowNumber , false)) , 6).ToString(cul);
+var_y = System.Math.Round(Convert.ToDouble(__reminder_tblreminder.GetCell( "Y" 
+, __reminder_tblreminder.CurrentCell.RowNumber , false)) , 6).ToString(cul);
+var_url = "http://maps.yandex.ru/?ll=" + var_y + "," + var_x;
+Other.Shell( var_url, "");
 }
 // Index 2 opens the last GPS fix on Google Maps at zoom 18, giving X then Y. An empty last fix
 // becomes 0,0.
-if( LCompareEqual(var__reminder_index ,  "2")){ var_DinX = System.Math.Round(var__main_lastgpsx == "" ? 0D : double.Parse(var__main_lastgpsx, cul) , 6).ToString(cul);
-var_DinY = System.Math.Round(var__main_lastgpsy == "" ? 0D : double.Parse(var__main_lastgpsy, cul) , 6).ToString(cul);
-Other.Shell( "http://maps.google.com/?om=1&ie=UTF8&ll=" + var_DinX + "," + var_DinY + "&z=18", "");
+if( LCompareEqual(var__reminder_index ,  "2")){ var_x = System.Math.Round(var__main_lastgpsx == "" ? 0D : double.Parse(var__main_lastgpsx, cul) , 6).ToString(cul);
+var_y = System.Math.Round(var__main_lastgpsy == "" ? 0D : double.Parse(var__main_lastgpsy, cul) , 6).ToString(cul);
+Other.Shell( "http://maps.google.com/?om=1&ie=UTF8&ll=" + var_x + "," + var_y + "&z=18", "");
 }
 return "";
 }
@@ -401,9 +401,8 @@ return "";
 }
 string __main_mnumiles_click() {
 try {
-// Flips the check mark by converting it to text, negating it and parsing it back.
-__main_mnumiles.Checked = Convert.ToBoolean((!Convert.ToBoolean(Convert.ToString(__main_mnumiles.Checked, cul).ToLower(cul).ToLower(cul))).ToString(cul).ToLower(cul).ToLower(cul));
-if(__main_mnumiles.Checked.ToString(cul).ToLower(cul).ToLower(cul) == "true") {
+__main_mnumiles.Checked = !__main_mnumiles.Checked;
+if(__main_mnumiles.Checked) {
 var__main_miles =  "1";
 __main_lblmiles.Text =  "миль/ч";
 }
@@ -424,7 +423,7 @@ try {
 System.Windows.Forms.Application.DoEvents();
 // Hides the window only once, on the first tick after start, and only if the hide-at-start option
 // is checked. The juststarted flag stops this from repeating.
-if(Convert.ToBoolean(Convert.ToString(__main_mnuhideatstart.Checked, cul).ToLower(cul).ToLower(cul)).ToString(cul).ToLower(cul).ToLower(cul) == "true"  && LCompareEqual(var__main_juststarted ,  "true")) {
+if(__main_mnuhideatstart.Checked && LCompareEqual(var__main_juststarted ,  "true")) {
 var__main_juststarted =  "false";
 __main_mnuhide_click();
 }
@@ -453,19 +452,19 @@ return "";
 }
 }
 string __main_showtarget() {
-string var__main_index = "" , var__main_counter = "" , var_FInX = "" , var__main_ubound = "";
+string var__main_index = "" , var__main_counter = "" , var_step = "" , var__main_ubound = "";
 try {
 var__main_index =  "0";
 // Index of the last row in the view. It is -1 when the table is empty, which leaves index at "0"
 // and shows the prompt text.
 var__main_counter =  Convert.ToString(this.__reminder_tblreminder.dataTable.DefaultView.Count - 1D, cul);
 var__main_ubound = "0";
-var_FInX =  "-1";
+var_step =  "-1";
 // Walks the view from the last row down to row 0, because the step is -1 and the test switches to
 // ">=" when the step is not positive. It stops at the first row whose fourth column is not empty.
 // With 5 rows the counter runs 4, 3, 2, 1, 0. With an empty view the counter starts at -1, so the
 // body never runs.
-for( ;Convert.ToDouble(var_FInX, cul) > 0 ? Convert.ToDouble(var__main_counter, cul) <= Convert.ToDouble(var__main_ubound, cul) : 	Convert.ToDouble(var__main_counter, cul) >= Convert.ToDouble(var__main_ubound, cul); var__main_counter = Convert.ToString((var__main_counter == "" ? 0D : double.Parse(var__main_counter, cul)) + double.Parse(var_FInX, cul) , cul)) {
+for( ;Convert.ToDouble(var_step, cul) > 0 ? Convert.ToDouble(var__main_counter, cul) <= Convert.ToDouble(var__main_ubound, cul) : 	Convert.ToDouble(var__main_counter, cul) >= Convert.ToDouble(var__main_ubound, cul); var__main_counter = Convert.ToString((var__main_counter == "" ? 0D : double.Parse(var__main_counter, cul)) + double.Parse(var_step, cul) , cul)) {
 if( Convert.ToString(__reminder_tblreminder.GetCell(__reminder_tblreminder.TableStyles[0].GridColumnStyles[3].MappingName 
 , (int)(var__main_counter == "" ? 0D : double.Parse(var__main_counter, cul)) , true)) != "")
 {var__main_index =  "1";
@@ -533,12 +532,12 @@ __reminder_pnledit.Visible = Convert.ToBoolean("false".ToLower(cul));
 var__reminder_firstcheckpoint =  "true";
 // The log line reads the point's name before the row is deleted. After Delete and AcceptChanges
 // the row at this index is a different point or none at all.
-__main_txtlog.Text = new DateTime((long)(Convert.ToDouble(System.DateTime.Now.Ticks))).ToString(timeFormat, cul) + ": Точка '" + __reminder_tblreminder.GetCell(__reminder_tblreminder.TableStyles[0].GridColumnStyles[0].MappingName 
-, (int)(Convert.ToDouble(var__reminder_tabrow == "" ? 0D : double.Parse(var__reminder_tabrow, cul))) , true) + "' удалена.\r\n" + __main_txtlog.Text;
+__main_txtlog.Text = DateTime.Now.ToString(timeFormat, cul) + ": Точка '" + __reminder_tblreminder.GetCell(__reminder_tblreminder.TableStyles[0].GridColumnStyles[0].MappingName 
+, (int)(var__reminder_tabrow == "" ? 0D : double.Parse(var__reminder_tabrow, cul)) , true) + "' удалена.\r\n" + __main_txtlog.Text;
 System.Windows.Forms.Application.DoEvents();
 // Deletes through DefaultView, so tabrow must be a position in the view, not in the underlying
 // table. AcceptChanges then removes the row for good.
-__reminder_tblreminder.dataTable.DefaultView[(int)( Convert.ToDouble( var__reminder_tabrow == "" ? 0D : double.Parse(var__reminder_tabrow, cul)))].Delete();
+__reminder_tblreminder.dataTable.DefaultView[(int)(var__reminder_tabrow == "" ? 0D : double.Parse(var__reminder_tabrow, cul))].Delete();
 this.__reminder_tblreminder.dataTable.AcceptChanges();
 }
  return "";
@@ -582,11 +581,11 @@ if( (var__reminder_tabrow == "" ? 0 : double.Parse(var__reminder_tabrow, cul)) <
 __reminder_pnledit.Visible = Convert.ToBoolean("false".ToLower(cul));
 var__reminder_index = "0";
 // Clears the fourth column on every row first, so that at most one row is marked as the target.
-for(;Convert.ToDouble(var__reminder_index, cul) <= Convert.ToDouble(this.__reminder_tblreminder.dataTable.DefaultView.Count - 1D) 
+for(;Convert.ToDouble(var__reminder_index, cul) <= this.__reminder_tblreminder.dataTable.DefaultView.Count - 1D 
 ;var__reminder_index = Convert.ToString((var__reminder_index == "" ? 0D : double.Parse(var__reminder_index, cul)) 
 + 1D, cul)) {
 __reminder_tblreminder.SetCell(__reminder_tblreminder.TableStyles[0].GridColumnStyles[3].MappingName 
-, (int)(Convert.ToDouble(var__reminder_index == "" ? 0D : double.Parse(var__reminder_index, cul))) , "")
+, (int)(var__reminder_index == "" ? 0D : double.Parse(var__reminder_index, cul)) , "")
 ;
 }
 // Only the chosen row keeps the "go!" marker in the fourth column. Showtarget later finds the
