@@ -83,9 +83,9 @@ namespace Dbasic {
         var__main_reminderfile = "BeBack.dat".ToString(cul);
         var__main_email = "contact@mail.example".ToString(cul);
         var__main_client_version_id = "1".ToString(cul);
-        timeFormat = "HH:mm:ss".Replace("M","m").Replace("S","s").Replace("T","t");
-        dateFormat = "dd/mm/yyyy".ToLower(cul).Replace("m","M");
-        ((System.Windows.Forms.Control)__main_frmmain).Text = "BeBack v."+var__main_client_version_id;
+        timeFormat = "HH:mm:ss";
+        dateFormat = "dd/MM/yyyy";
+        __main_frmmain.Text = "BeBack v."+var__main_client_version_id;
         var__main_resx = "1".ToString(cul);
         var__main_resy = "1".ToString(cul);
         step = 1;
@@ -197,8 +197,8 @@ namespace Dbasic {
                 htStreams.Add(("_main_ms5"), new CStreamReader(System.IO.Path.Combine(b4pdir,var__main_mainsetupfile), System.Text.Encoding.UTF8));
                 // A missing line becomes "@eof@". bool.Parse rejects it and throws, which sends
                 // control to the resume path at step 3.
-                __main_mnusavetrack.Checked = bool.Parse((((saveTrackLine = ((System.IO.StreamReader)htStreams["_main_ms5"]).ReadLine()) == null ? "@eof@" : saveTrackLine)).ToLower(cul).ToLower(cul));
-                __main_mnuhideatstart.Checked = bool.Parse((((hideAtStartLine = ((System.IO.StreamReader)htStreams["_main_ms5"]).ReadLine()) == null ? "@eof@" : hideAtStartLine)).ToLower(cul).ToLower(cul));
+                __main_mnusavetrack.Checked = bool.Parse((((saveTrackLine = ((System.IO.StreamReader)htStreams["_main_ms5"]).ReadLine()) == null ? "@eof@" : saveTrackLine)).ToLower(cul));
+                __main_mnuhideatstart.Checked = bool.Parse((((hideAtStartLine = ((System.IO.StreamReader)htStreams["_main_ms5"]).ReadLine()) == null ? "@eof@" : hideAtStartLine)).ToLower(cul));
                 var__main_usagedate = (usageDateLine = ((System.IO.StreamReader)htStreams["_main_ms5"]).ReadLine()) == null ? "@eof@" : usageDateLine;
                 var__main_sn = (serialLine = ((System.IO.StreamReader)htStreams["_main_ms5"]).ReadLine()) == null ? "@eof@" : serialLine;
                 // There is no "@eof@" guard on this line. A missing or non-numeric interval also
@@ -216,8 +216,8 @@ namespace Dbasic {
                 else {
                     __main_mnugps2_click();
                 }
-                __main_mnubacklight.Checked = bool.Parse((((backlightLine = ((System.IO.StreamReader)htStreams["_main_ms5"]).ReadLine()) == null ? "@eof@" : backlightLine)).ToLower(cul).ToLower(cul));
-                __main_mnumiles.Checked = bool.Parse((((milesLine = ((System.IO.StreamReader)htStreams["_main_ms5"]).ReadLine()) == null ? "@eof@" : milesLine)).ToLower(cul).ToLower(cul));
+                __main_mnubacklight.Checked = bool.Parse((((backlightLine = ((System.IO.StreamReader)htStreams["_main_ms5"]).ReadLine()) == null ? "@eof@" : backlightLine)).ToLower(cul));
+                __main_mnumiles.Checked = bool.Parse((((milesLine = ((System.IO.StreamReader)htStreams["_main_ms5"]).ReadLine()) == null ? "@eof@" : milesLine)).ToLower(cul));
                 tmpStr = (regNameLine = ((System.IO.StreamReader)htStreams["_main_ms5"]).ReadLine()) == null ? "@eof@" : regNameLine;
                 // When the device returned an ID, that ID is kept as the registration name and the
                 // name from the file is ignored.
@@ -251,7 +251,7 @@ namespace Dbasic {
         }
         // The miles menu sets the distance factor to 1. Otherwise the factor is 1.852, the number
         // of kilometres in a nautical mile.
-        if ((__main_mnumiles.Checked.ToString(cul).ToLower(cul).ToLower(cul)==("true".ToLower(cul)))) {
+        if (__main_mnumiles.Checked) {
             var__main_miles = "1".ToString(cul);
         }
         else {
@@ -259,20 +259,20 @@ namespace Dbasic {
         }
         __main_systimer.Enabled = bool.Parse("true".ToLower(cul));
         __main_frmmain.show();
-        ((System.Windows.Forms.Control)__main_txtlog).Text = new DateTime((long)DateTime.Now.Ticks).ToString(timeFormat, cul)+" BeBack v."+var__main_client_version_id;
+        __main_txtlog.Text = DateTime.Now.ToString(timeFormat, cul)+" BeBack v."+var__main_client_version_id;
         step = 4;
         __main_gps.Open();
         // If the driver did not open, the next line throws. That step-4 resume runs the else
         // branch below, which logs that the driver is missing.
         if ((__main_gps.Opened.ToString(cul).ToLower(cul)==("true".ToLower(cul)))) {
-        	 ((System.Windows.Forms.Control)__main_txtlog).Text = new DateTime((long)DateTime.Now.Ticks).ToString(timeFormat, cul)+": GPS драйвер найден, ждем данных...\r\n"+((System.Windows.Forms.Control)__main_txtlog).Text;
+        	 __main_txtlog.Text = DateTime.Now.ToString(timeFormat, cul)+": GPS драйвер найден, ждем данных...\r\n"+__main_txtlog.Text;
         }
         System.Windows.Forms.Application.DoEvents();
         __main_timergps.Enabled = bool.Parse("true".ToLower(cul));
         result = "".ToString(cul);
         }
         else {
-        ((System.Windows.Forms.Control)__main_txtlog).Text = new DateTime((long)DateTime.Now.Ticks).ToString(timeFormat, cul)+": GPS драйвер НЕ найден, видимо, GPS-модуль отсутствует или операционная система не поддерживает этот драйвер. Сообщите автору программы через меню 'О программе' \r\n"+((System.Windows.Forms.Control)__main_txtlog).Text;
+        __main_txtlog.Text = DateTime.Now.ToString(timeFormat, cul)+": GPS драйвер НЕ найден, видимо, GPS-модуль отсутствует или операционная система не поддерживает этот драйвер. Сообщите автору программы через меню 'О программе' \r\n"+__main_txtlog.Text;
         System.Windows.Forms.Application.DoEvents();
         result = "".ToString(cul);
         }
@@ -329,11 +329,10 @@ namespace Dbasic {
     {
         string result;
         string var__reminder_wavname;
-        string var__reminder_lpg;
-        string var__reminder_dcv;
-        string var__reminder_z;
-        string var__reminder_m;
-        string var__reminder_k;
+        string var__reminder_tenkm;
+        string var__reminder_tenm;
+        string var__reminder_hundredm;
+        string var__reminder_km;
         try
         {
         htControls.Remove("__reminder_wav");
@@ -342,49 +341,48 @@ namespace Dbasic {
         if (!CEnhancedObject.htShemotAzamim.Contains(__reminder_wav)) {
         	 CEnhancedObject.htShemotAzamim.Add(__reminder_wav, "__reminder_wav");
         }
-        // These values are floors, so 12999 gives lpg 1, k 12, m 129 and z 1299. A unit is used
-        // only when its value falls in 1..9.
-        var__reminder_lpg = (System.Math.Floor((var__reminder_dist == "" ? 0 : double.Parse(var__reminder_dist, cul))/10000).ToString(cul)).ToString(cul);
-        var__reminder_k = (System.Math.Floor((var__reminder_dist == "" ? 0 : double.Parse(var__reminder_dist, cul))/1000).ToString(cul)).ToString(cul);
-        var__reminder_m = (System.Math.Floor((var__reminder_dist == "" ? 0 : double.Parse(var__reminder_dist, cul))/100).ToString(cul)).ToString(cul);
-        var__reminder_z = (System.Math.Floor((var__reminder_dist == "" ? 0 : double.Parse(var__reminder_dist, cul))/10).ToString(cul)).ToString(cul);
-        var__reminder_dcv = b4pdir;
-        __reminder_wav.PlaySync(""+var__reminder_dcv+"\\Follow.wav");
+        // These values are floors, so 12999 gives tenkm 1, km 12, hundredm 129 and tenm 1299. A
+        // unit is used only when its value falls in 1..9.
+        var__reminder_tenkm = System.Math.Floor((var__reminder_dist == "" ? 0 : double.Parse(var__reminder_dist, cul))/10000).ToString(cul);
+        var__reminder_km = System.Math.Floor((var__reminder_dist == "" ? 0 : double.Parse(var__reminder_dist, cul))/1000).ToString(cul);
+        var__reminder_hundredm = System.Math.Floor((var__reminder_dist == "" ? 0 : double.Parse(var__reminder_dist, cul))/100).ToString(cul);
+        var__reminder_tenm = System.Math.Floor((var__reminder_dist == "" ? 0 : double.Parse(var__reminder_dist, cul))/10).ToString(cul);
+        __reminder_wav.PlaySync(b4pdir+"\\Follow.wav");
         System.Windows.Forms.Application.DoEvents();
-        if ((var__reminder_lpg == "" ? 0 : double.Parse(var__reminder_lpg, cul)) < 10) {
-            if ((var__reminder_lpg == "" ? 0 : double.Parse(var__reminder_lpg, cul)) < 10) {
-                if ((var__reminder_lpg == "" ? 0 : double.Parse(var__reminder_lpg, cul)) > 0) {
-                    var__reminder_wavname = "\\"+var__reminder_lpg+"0.wav".ToString(cul);
-                    __reminder_wav.PlaySync(""+var__reminder_dcv+var__reminder_wavname+"");
-                    __reminder_wav.PlaySync(""+var__reminder_dcv+"\\kilometers.wav"+"");
+        if ((var__reminder_tenkm == "" ? 0 : double.Parse(var__reminder_tenkm, cul)) < 10) {
+            if ((var__reminder_tenkm == "" ? 0 : double.Parse(var__reminder_tenkm, cul)) < 10) {
+                if ((var__reminder_tenkm == "" ? 0 : double.Parse(var__reminder_tenkm, cul)) > 0) {
+                    var__reminder_wavname = "\\"+var__reminder_tenkm+"0.wav";
+                    __reminder_wav.PlaySync(b4pdir+var__reminder_wavname);
+                    __reminder_wav.PlaySync(b4pdir+"\\kilometers.wav");
                     // Returning here stops smaller units from also being spoken.
                     return "";
                 }
             }
             System.Windows.Forms.Application.DoEvents();
-            if ((var__reminder_k == "" ? 0 : double.Parse(var__reminder_k, cul)) < 10) {
-                if ((var__reminder_k == "" ? 0 : double.Parse(var__reminder_k, cul)) > 0) {
-                    var__reminder_wavname = "\\"+var__reminder_k+".wav".ToString(cul);
-                    __reminder_wav.PlaySync(""+var__reminder_dcv+var__reminder_wavname+"");
-                    __reminder_wav.PlaySync(""+var__reminder_dcv+"\\kilometers.wav"+"");
+            if ((var__reminder_km == "" ? 0 : double.Parse(var__reminder_km, cul)) < 10) {
+                if ((var__reminder_km == "" ? 0 : double.Parse(var__reminder_km, cul)) > 0) {
+                    var__reminder_wavname = "\\"+var__reminder_km+".wav";
+                    __reminder_wav.PlaySync(b4pdir+var__reminder_wavname);
+                    __reminder_wav.PlaySync(b4pdir+"\\kilometers.wav");
                     return "";
                 }
             }
             System.Windows.Forms.Application.DoEvents();
-            if ((var__reminder_m == "" ? 0 : double.Parse(var__reminder_m, cul)) < 10) {
-                if ((var__reminder_m == "" ? 0 : double.Parse(var__reminder_m, cul)) > 0) {
-                    var__reminder_wavname = "\\"+var__reminder_m+"00.wav".ToString(cul);
-                    __reminder_wav.PlaySync(""+var__reminder_dcv+var__reminder_wavname+"");
-                    __reminder_wav.PlaySync(""+var__reminder_dcv+"\\Meters.wav"+"");
+            if ((var__reminder_hundredm == "" ? 0 : double.Parse(var__reminder_hundredm, cul)) < 10) {
+                if ((var__reminder_hundredm == "" ? 0 : double.Parse(var__reminder_hundredm, cul)) > 0) {
+                    var__reminder_wavname = "\\"+var__reminder_hundredm+"00.wav";
+                    __reminder_wav.PlaySync(b4pdir+var__reminder_wavname);
+                    __reminder_wav.PlaySync(b4pdir+"\\Meters.wav");
                     return "";
                 }
             }
             System.Windows.Forms.Application.DoEvents();
-            if ((var__reminder_z == "" ? 0 : double.Parse(var__reminder_z, cul)) < 10) {
-                if ((var__reminder_z == "" ? 0 : double.Parse(var__reminder_z, cul)) > 0) {
-                    var__reminder_wavname = "\\"+var__reminder_z+"0.wav".ToString(cul);
-                    __reminder_wav.PlaySync(""+var__reminder_dcv+var__reminder_wavname+"");
-                    __reminder_wav.PlaySync(""+var__reminder_dcv+"\\Meters.wav"+"");
+            if ((var__reminder_tenm == "" ? 0 : double.Parse(var__reminder_tenm, cul)) < 10) {
+                if ((var__reminder_tenm == "" ? 0 : double.Parse(var__reminder_tenm, cul)) > 0) {
+                    var__reminder_wavname = "\\"+var__reminder_tenm+"0.wav";
+                    __reminder_wav.PlaySync(b4pdir+var__reminder_wavname);
+                    __reminder_wav.PlaySync(b4pdir+"\\Meters.wav");
                 }
             }
         }
@@ -409,7 +407,7 @@ namespace Dbasic {
         {
         __main_timeconom.Enabled = bool.Parse("false".ToLower(cul));
         // In always-on mode, every tick just makes sure both GPS timers are running.
-        if ((__main_mnugps1.Checked.ToString(cul).ToLower(cul).ToLower(cul)==("true".ToLower(cul)))) {
+        if (__main_mnugps1.Checked) {
             __main_timergps.Enabled = bool.Parse("true".ToLower(cul));
             __main_timergetgps.Enabled = bool.Parse("true".ToLower(cul));
         }
@@ -429,7 +427,7 @@ namespace Dbasic {
                 }
                 __main_timergps.Enabled = bool.Parse("true".ToLower(cul));
                 __main_timergetgps.Enabled = bool.Parse("true".ToLower(cul));
-                ((System.Windows.Forms.Control)__main_txtlog).Text = new DateTime((long)DateTime.Now.Ticks).ToString(timeFormat, cul)+": GPS включен\r\n"+((System.Windows.Forms.Control)__main_txtlog).Text;
+                __main_txtlog.Text = DateTime.Now.ToString(timeFormat, cul)+": GPS включен\r\n"+__main_txtlog.Text;
                 System.Windows.Forms.Application.DoEvents();
             }
             else {
@@ -465,7 +463,7 @@ namespace Dbasic {
         string result;
         try
         {
-        __main_mnuhideatstart.Checked = bool.Parse((!(__main_mnuhideatstart.Checked.ToString(cul).ToLower(cul).ToLower(cul)==("true".ToLower(cul)))).ToString(cul).ToLower(cul).ToLower(cul));
+        __main_mnuhideatstart.Checked = !__main_mnuhideatstart.Checked;
         result = "".ToString(cul);
         }
         catch(System.Exception e)
@@ -480,7 +478,7 @@ namespace Dbasic {
     {
         try
         {
-        ((System.Windows.Forms.Control)__reminder_pnledit).Visible = bool.Parse("false".ToLower(cul));
+        __reminder_pnledit.Visible = bool.Parse("false".ToLower(cul));
         return "";
         }
         catch(System.Exception e)
@@ -555,17 +553,15 @@ namespace Dbasic {
     string __gpsexport_savetracepoint()
     {
         string result;
-        string format;
         try
         {
         if (__gpsexport_tbldb.dataTable.DefaultView.Count > 0) {
-            var__gpsexport_id = (((double)__gpsexport_tbldb.GetCell("ID", (int)(__gpsexport_tbldb.dataTable.DefaultView.Count - 1), false) + 1).ToString(cul)).ToString(cul);
+            var__gpsexport_id = ((double)__gpsexport_tbldb.GetCell("ID", __gpsexport_tbldb.dataTable.DefaultView.Count - 1, false) + 1).ToString(cul);
         }
         else {
             var__gpsexport_id = "1".ToString(cul);
         };
-        format = "D6".ToLower(cul);
-        var__gpsexport_name = "TP"+(format[0]!='d'?(var__gpsexport_id == "" ? 0 : double.Parse(var__gpsexport_id, cul)).ToString(format, cul):((int)(var__gpsexport_id == "" ? 0 : double.Parse(var__gpsexport_id, cul))).ToString(format, cul));
+        var__gpsexport_name = "TP"+((int)(var__gpsexport_id == "" ? 0 : double.Parse(var__gpsexport_id, cul))).ToString("d6", cul);
         // A heading or altitude equal to the driver's InvalidData value is stored as empty text.
         if ((__main_gps.Heading.ToString(cul)!=__main_gps.InvalidData.ToString(cul))) {
             var__gpsexport_heading = __main_gps.Heading.ToString(cul);
@@ -585,7 +581,7 @@ namespace Dbasic {
         else {
             // A point is added when latitude or longitude differs from the last row, compared as
             // text.
-            if (((string)__gpsexport_tbldb.GetCell("LAT", (int)(__gpsexport_tbldb.dataTable.DefaultView.Count - 1), true)!=(__main_gps.Latitude.ToString(cul)) || (string)__gpsexport_tbldb.GetCell("LONG", (int)(__gpsexport_tbldb.dataTable.DefaultView.Count - 1), true)!=(__main_gps.Longitude.ToString(cul)))) {
+            if (((string)__gpsexport_tbldb.GetCell("LAT", __gpsexport_tbldb.dataTable.DefaultView.Count - 1, true)!=(__main_gps.Latitude.ToString(cul)) || (string)__gpsexport_tbldb.GetCell("LONG", __gpsexport_tbldb.dataTable.DefaultView.Count - 1, true)!=(__main_gps.Longitude.ToString(cul)))) {
                 __gpsexport_addtrackpoint();
             }
         };

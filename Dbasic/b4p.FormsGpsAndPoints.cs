@@ -153,7 +153,7 @@ namespace Dbasic
 		{
 			try
 			{
-				__main_mnubacklight.Checked = bool.Parse((!(__main_mnubacklight.Checked.ToString(cul).ToLower(cul) == "true")).ToString(cul).ToLower(cul));
+				__main_mnubacklight.Checked = !__main_mnubacklight.Checked;
 				return "";
 			}
 			catch (Exception __ex__)
@@ -352,7 +352,7 @@ namespace Dbasic
 				if (LCompareEqual(var__main_coldstarted, "false"))
 				{
 					var__main_coldstarted = "true";
-					__main_txtlog.Text = new DateTime((long)DateTime.Now.Ticks).ToString(timeFormat, cul) + ": GPS: первые координаты получены\r\n" + __main_txtlog.Text;
+					__main_txtlog.Text = DateTime.Now.ToString(timeFormat, cul) + ": GPS: первые координаты получены\r\n" + __main_txtlog.Text;
 				}
 
 				__reminder_lblstatus.Text = "GPS готов";
@@ -371,7 +371,7 @@ namespace Dbasic
 		{
 			try
 			{
-				__gpsexport_tbldb.AddRow(Double.Parse(var__gpsexport_id, cul), var__gpsexport_name, __main_gps.Latitude, __main_gps.Longitude, __main_gps.Speed.ToString(cul), new DateTime((long)DateTime.Now.Ticks).ToString(dateFormat + " " + timeFormat, cul), "", var__gpsexport_heading, "", var__gpsexport_sealevelaltitude);
+				__gpsexport_tbldb.AddRow(Double.Parse(var__gpsexport_id, cul), var__gpsexport_name, __main_gps.Latitude, __main_gps.Longitude, __main_gps.Speed.ToString(cul), DateTime.Now.ToString(dateFormat + " " + timeFormat, cul), "", var__gpsexport_heading, "", var__gpsexport_sealevelaltitude);
 				return "";
 			}
 			catch (Exception __ex__)

@@ -24,7 +24,7 @@ public partial class b4p{
 			System.DateTime exportTime = System.DateTime.Now;
 			var__gpsexport_exportfilename="Track_"+exportTime.ToString(dateFormat, cul).Replace("/", "-")+"_"+exportTime.ToString(timeFormat, cul).Replace(":", "-")+".csv";
 			// While the name is taken, "1" is added before ".csv".
-			while (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, pathToFold+"\\"+var__gpsexport_exportfilename)).ToString(cul).ToLower(cul).ToLower(cul)=="true") {
+			while (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, pathToFold+"\\"+var__gpsexport_exportfilename))) {
 				var__gpsexport_exportfilename=var__gpsexport_exportfilename.Replace(".csv", "1.csv");
 			}
 			 
@@ -47,7 +47,7 @@ public partial class b4p{
 			__reminder_btnadd_click();
 			// This reads the first mapped column of the last row in the view, which is taken to be
 			// the point just added by the button handler.
-			__main_txtlog.Text=new System.DateTime((long)System.DateTime.Now.Ticks).ToString(timeFormat, cul)+": Начальная точка '"+((string)(__reminder_tblreminder.GetCell(__reminder_tblreminder.TableStyles[0].GridColumnStyles[0].MappingName, (int)(__reminder_tblreminder.dataTable.DefaultView.Count-1), true)))+"' сохранена.\r\n"+__main_txtlog.Text;
+			__main_txtlog.Text=System.DateTime.Now.ToString(timeFormat, cul)+": Начальная точка '"+__reminder_tblreminder.GetCell(__reminder_tblreminder.TableStyles[0].GridColumnStyles[0].MappingName, __reminder_tblreminder.dataTable.DefaultView.Count-1, true)+"' сохранена.\r\n"+__main_txtlog.Text;
 			System.Windows.Forms.Application.DoEvents();
 			__main_lblbackdist.Text="-";
 			__main_lblbackcourse.Text="-";
