@@ -170,7 +170,7 @@ namespace WavFileGen
 				// Number of samples is rate × milliseconds / 1000, computed in long so the product
 				// cannot overflow int. For example, 11025 Hz and 500 ms gives 5512 samples; any
 				// remainder is truncated.
-				int dataLength = (int)((long)(ulong)SampleRate * duration / 1000);
+				int dataLength = (int)((long)SampleRate * duration / 1000);
 				// With 8-bit mono, one byte per sample, so the data size equals the sample count.
 				_dataSize = (uint)(_bitsPerSample / 8) * _channels * (uint)dataLength;
 				// The 20 counts "WAVE" (4), the "fmt " ID and size (8), and the "data" ID and size
@@ -178,7 +178,6 @@ namespace WavFileGen
 				// size field.
 				_riffSize = headerSize + _dataSize + 20;
 				_fmtSize = headerSize;
-				_samplesPerSec = SampleRate;
 				_blockAlign = (ushort)(_channels * _bitsPerSample / 8);
 				_averageBytesPerSec = _samplesPerSec * _blockAlign;
 				_data = new Byte[dataLength];
@@ -190,7 +189,7 @@ namespace WavFileGen
 				{
 					// 8-bit PCM is unsigned, so the wave is centred on 128. At the default
 					// of 127 it swings 1..255, which stays inside a byte.
-					_data[i] = (byte)(128 + Amplitude * Math.Sin((double)i * t));
+					_data[i] = (byte)(128 + Amplitude * Math.Sin(i * t));
 				}
 			}
 
