@@ -46,12 +46,12 @@ namespace Dbasic {
         }
         if (resumeAt == 0) {
         var__main_usagedate = DateTime.Now.Ticks.ToString(cul);
-        var__main_lastgpsx = "53.2619".ToString(cul);
-        var__main_lastgpsy = "50.2371166666667".ToString(cul);
-        var__main_miles = "1.852".ToString(cul);
-        var__main_corr = "1".ToString(cul);
-        var__main_regname = "".ToString(cul);
-        var__main_netid = "false".ToString(cul);
+        var__main_lastgpsx = "53.2619";
+        var__main_lastgpsy = "50.2371166666667";
+        var__main_miles = "1.852";
+        var__main_corr = "1";
+        var__main_regname = "";
+        var__main_netid = "false";
         htControls.Remove("__main_ni");
         __main_ni = new NotifyIconNS.NotifyIcon();
         htControls.Add("__main_ni", __main_ni);
@@ -59,7 +59,7 @@ namespace Dbasic {
         	 CEnhancedObject.htShemotAzamim.Add(__main_ni, "__main_ni");
         }
         __main_ni.Click += new System.EventHandler(CEnhancedObject.MetapelEruim);
-        __main_ni.IconText = "BeBack".ToString(cul);
+        __main_ni.IconText = "BeBack";
         __main_ni.Add();
         htControls.Remove("__main_hw");
         __main_hw = new System.Hardware();
@@ -79,15 +79,15 @@ namespace Dbasic {
         if (!CEnhancedObject.htShemotAzamim.Contains(__main_wav)) {
         	 CEnhancedObject.htShemotAzamim.Add(__main_wav, "__main_wav");
         }
-        var__main_coldstarted = "false".ToString(cul);
-        var__main_reminderfile = "BeBack.dat".ToString(cul);
-        var__main_email = "contact@mail.example".ToString(cul);
-        var__main_client_version_id = "1".ToString(cul);
+        var__main_coldstarted = "false";
+        var__main_reminderfile = "BeBack.dat";
+        var__main_email = "contact@mail.example";
+        var__main_client_version_id = "1";
         timeFormat = "HH:mm:ss";
         dateFormat = "dd/MM/yyyy";
         __main_frmmain.Text = "BeBack v."+var__main_client_version_id;
-        var__main_resx = "1".ToString(cul);
-        var__main_resy = "1".ToString(cul);
+        var__main_resx = "1";
+        var__main_resy = "1";
         step = 1;
         htControls.Remove("__main_reg");
         __main_reg = new Registry.Registry();
@@ -98,17 +98,17 @@ namespace Dbasic {
         // 2147483650 is 0x80000002, the standard HKEY_LOCAL_MACHINE root.
         __main_reg.RootKey(2147483650u);
         if ((cPPC.ToLower(cul)==("true".ToLower(cul)))) {
-            regPath = "drivers\\display\\gpe".ToString(cul);
-            pixelsValue = "0".ToString(cul);
+            regPath = "drivers\\display\\gpe";
+            pixelsValue = "0";
             pixelsValue = this.Other.GetStringFromObject(__main_reg.GetValue(regPath, "logicalpixelsX"));
             var__main_logicalpixelsx = pixelsValue;
             // A logical DPI of 96 or 0, where 0 means the value was not found, is treated as the
             // base scale 1. Other values scale by DPI/96, so 192 gives 2.
             if ((LCompareEqual(var__main_logicalpixelsx, "96")||LCompareEqual(var__main_logicalpixelsx, "0"))) {
-                var__main_logicalpixelsx = "96".ToString(cul);
-                var__main_logicalpixelsy = "96".ToString(cul);
-                var__main_resx = "1".ToString(cul);
-                var__main_resy = "1".ToString(cul);
+                var__main_logicalpixelsx = "96";
+                var__main_logicalpixelsy = "96";
+                var__main_resx = "1";
+                var__main_resy = "1";
             }
             else {
                 // X is read before Y here, so this first pass may use the Y value left from
@@ -119,10 +119,10 @@ namespace Dbasic {
             pixelsValue = this.Other.GetStringFromObject(__main_reg.GetValue(regPath, "logicalpixelsY"));
             var__main_logicalpixelsy = pixelsValue;
             if ((LCompareEqual(var__main_logicalpixelsy, "96")||LCompareEqual(var__main_logicalpixelsy, "0"))) {
-                var__main_logicalpixelsx = "96".ToString(cul);
-                var__main_logicalpixelsy = "96".ToString(cul);
-                var__main_resx = "1".ToString(cul);
-                var__main_resy = "1".ToString(cul);
+                var__main_logicalpixelsx = "96";
+                var__main_logicalpixelsy = "96";
+                var__main_resx = "1";
+                var__main_resy = "1";
             }
             else {
                 var__main_resx = (((var__main_logicalpixelsx == "" ? 0 : double.Parse(var__main_logicalpixelsx, cul))/96).ToString(cul)).ToString(cul);
@@ -138,8 +138,8 @@ namespace Dbasic {
                 var__main_resy = (((System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height - 52) / 270d).ToString(cul)).ToString(cul);
             }
             else {
-                var__main_resx = "1".ToString(cul);
-                var__main_resy = "1".ToString(cul);
+                var__main_resx = "1";
+                var__main_resy = "1";
             };
         }
         }
@@ -147,10 +147,10 @@ namespace Dbasic {
         // This repeats the device's zero check so a stage-1 resume also ends with a usable scale.
         // Off the device the pixel values are never read, and the screen's scale stays.
         if ((cPPC.ToLower(cul)==("true".ToLower(cul))) && (LCompareEqual(var__main_logicalpixelsx, "0")||LCompareEqual(var__main_logicalpixelsy, "0"))) {
-            var__main_logicalpixelsx = "96".ToString(cul);
-            var__main_logicalpixelsy = "96".ToString(cul);
-            var__main_resx = "1".ToString(cul);
-            var__main_resy = "1".ToString(cul);
+            var__main_logicalpixelsx = "96";
+            var__main_logicalpixelsy = "96";
+            var__main_resx = "1";
+            var__main_resy = "1";
         };
         // A stage-1 resume after a malformed reminder file finds the columns made: it neither adds
         // them again nor reloads the file, and keeps the rows read before the bad line.
@@ -180,12 +180,12 @@ namespace Dbasic {
         __gpsexport_tbldb.AddCol(typeof(string), "ProximityDistance", 80, false);
         __gpsexport_tbldb.AddCol(typeof(string), "Altitude", 60, false);
         step = 2;
-        var__main_netid = "false".ToString(cul);
+        var__main_netid = "false";
         var__main_regname = __main_hw.GetDeviceID().ToString(cul);
         // An empty device ID leaves netid "false". The registration name may then come from the
         // setup file.
-        if ((!LCompareEqual(var__main_regname, "".ToString(cul)))) {
-            var__main_netid = "true".ToString(cul);
+        if ((!LCompareEqual(var__main_regname, ""))) {
+            var__main_netid = "true";
         }
         }
         if (resumeAt <= 2) {
@@ -240,7 +240,7 @@ namespace Dbasic {
             System.GC.Collect();
         }
         System.Windows.Forms.Application.DoEvents();
-        System.Windows.Forms.MessageBox.Show("''"+var__main_mainsetupfile+"'' неверный формат файла, настройки будут установлены по умолчанию, задайте их снова.".ToString(cul), "Ошибка:".ToString(cul), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+        System.Windows.Forms.MessageBox.Show("''"+var__main_mainsetupfile+"'' неверный формат файла, настройки будут установлены по умолчанию, задайте их снова.", "Ошибка:", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button1);
         System.IO.File.Delete(System.IO.Path.Combine(b4pdir,var__main_mainsetupfile));
         }
         if (resumeAt <= 3) {
@@ -252,10 +252,10 @@ namespace Dbasic {
         // The miles menu sets the distance factor to 1. Otherwise the factor is 1.852, the number
         // of kilometres in a nautical mile.
         if (__main_mnumiles.Checked) {
-            var__main_miles = "1".ToString(cul);
+            var__main_miles = "1";
         }
         else {
-            var__main_miles = "1.852".ToString(cul);
+            var__main_miles = "1.852";
         }
         __main_systimer.Enabled = bool.Parse("true".ToLower(cul));
         __main_frmmain.show();
@@ -269,12 +269,12 @@ namespace Dbasic {
         }
         System.Windows.Forms.Application.DoEvents();
         __main_timergps.Enabled = bool.Parse("true".ToLower(cul));
-        result = "".ToString(cul);
+        result = "";
         }
         else {
         __main_txtlog.Text = DateTime.Now.ToString(timeFormat, cul)+": GPS драйвер НЕ найден, видимо, GPS-модуль отсутствует или операционная система не поддерживает этот драйвер. Сообщите автору программы через меню 'О программе' \r\n"+__main_txtlog.Text;
         System.Windows.Forms.Application.DoEvents();
-        result = "".ToString(cul);
+        result = "";
         }
         }
         catch(System.Exception e)
@@ -289,7 +289,7 @@ namespace Dbasic {
         }
         else {
         ShowError(e, "__main_app_start");
-        result = "".ToString(cul);
+        result = "";
         }
         }
         return result;
@@ -350,14 +350,12 @@ namespace Dbasic {
         __reminder_wav.PlaySync(b4pdir+"\\Follow.wav");
         System.Windows.Forms.Application.DoEvents();
         if ((var__reminder_tenkm == "" ? 0 : double.Parse(var__reminder_tenkm, cul)) < 10) {
-            if ((var__reminder_tenkm == "" ? 0 : double.Parse(var__reminder_tenkm, cul)) < 10) {
-                if ((var__reminder_tenkm == "" ? 0 : double.Parse(var__reminder_tenkm, cul)) > 0) {
-                    var__reminder_wavname = "\\"+var__reminder_tenkm+"0.wav";
-                    __reminder_wav.PlaySync(b4pdir+var__reminder_wavname);
-                    __reminder_wav.PlaySync(b4pdir+"\\kilometers.wav");
-                    // Returning here stops smaller units from also being spoken.
-                    return "";
-                }
+            if ((var__reminder_tenkm == "" ? 0 : double.Parse(var__reminder_tenkm, cul)) > 0) {
+                var__reminder_wavname = "\\"+var__reminder_tenkm+"0.wav";
+                __reminder_wav.PlaySync(b4pdir+var__reminder_wavname);
+                __reminder_wav.PlaySync(b4pdir+"\\kilometers.wav");
+                // Returning here stops smaller units from also being spoken.
+                return "";
             }
             System.Windows.Forms.Application.DoEvents();
             if ((var__reminder_km == "" ? 0 : double.Parse(var__reminder_km, cul)) < 10) {
@@ -386,12 +384,12 @@ namespace Dbasic {
                 }
             }
         }
-        result = "".ToString(cul);
+        result = "";
         }
         catch(System.Exception e)
         {
         ShowError(e, "__reminder_playdistance");
-        result = "".ToString(cul);
+        result = "";
         }
         return result;
         }
@@ -417,7 +415,7 @@ namespace Dbasic {
             if ((__main_timergps.Enabled.ToString(cul).ToLower(cul)==("false".ToLower(cul)) && __main_timergetgps.Enabled.ToString(cul).ToLower(cul)==("false".ToLower(cul)))) {
                 System.Windows.Forms.Application.DoEvents();
                 if ((cPPC.ToLower(cul)==("true".ToLower(cul)))) {
-                    this.Other.Shell("SCROFF.EXE".ToString(cul), "".ToString(cul));
+                    this.Other.Shell("SCROFF.EXE", "");
                 }
                 if ((LCompareEqual(var__main_coldstarted, "true"))) {
                     __main_timeconom.Interval = 20000;
@@ -442,18 +440,18 @@ namespace Dbasic {
             System.Windows.Forms.Application.DoEvents();
             System.Windows.Forms.Application.DoEvents();
             if ((cPPC.ToLower(cul)==("true".ToLower(cul)))) {
-                this.Other.Shell("SCROFF.EXE".ToString(cul), "".ToString(cul));
+                this.Other.Shell("SCROFF.EXE", "");
             }
             }
         }
         System.Windows.Forms.Application.DoEvents();
         __main_timeconom.Enabled = bool.Parse("true".ToLower(cul));
-        result = "".ToString(cul);
+        result = "";
         }
         catch(System.Exception e)
         {
         ShowError(e, "__main_timeconom_tick");
-        result = "".ToString(cul);
+        result = "";
         }
         return result;
         }
@@ -464,12 +462,12 @@ namespace Dbasic {
         try
         {
         __main_mnuhideatstart.Checked = !__main_mnuhideatstart.Checked;
-        result = "".ToString(cul);
+        result = "";
         }
         catch(System.Exception e)
         {
         ShowError(e, "__main_mnuhideatstart_click");
-        result = "".ToString(cul);
+        result = "";
         }
         return result;
         }
@@ -559,7 +557,7 @@ namespace Dbasic {
             var__gpsexport_id = ((double)__gpsexport_tbldb.GetCell("ID", __gpsexport_tbldb.dataTable.DefaultView.Count - 1, false) + 1).ToString(cul);
         }
         else {
-            var__gpsexport_id = "1".ToString(cul);
+            var__gpsexport_id = "1";
         };
         var__gpsexport_name = "TP"+((int)(var__gpsexport_id == "" ? 0 : double.Parse(var__gpsexport_id, cul))).ToString("d6", cul);
         // A heading or altitude equal to the driver's InvalidData value is stored as empty text.
@@ -567,13 +565,13 @@ namespace Dbasic {
             var__gpsexport_heading = __main_gps.Heading.ToString(cul);
         }
         else {
-            var__gpsexport_heading = "".ToString(cul);
+            var__gpsexport_heading = "";
         };
         if ((__main_gps.SeaLevelAltitude.ToString(cul)!=__main_gps.InvalidData.ToString(cul))) {
             var__gpsexport_sealevelaltitude = __main_gps.SeaLevelAltitude.ToString(cul);
         }
         else {
-            var__gpsexport_sealevelaltitude = "".ToString(cul);
+            var__gpsexport_sealevelaltitude = "";
         };
         if ((__gpsexport_tbldb.dataTable.DefaultView.Count < 1)) {
             __gpsexport_addtrackpoint();
@@ -585,12 +583,12 @@ namespace Dbasic {
                 __gpsexport_addtrackpoint();
             }
         };
-        result = "".ToString(cul);
+        result = "";
         }
         catch(System.Exception e)
         {
         ShowError(e, "__gpsexport_savetracepoint");
-        result = "".ToString(cul);
+        result = "";
         }
         return result;
         }
