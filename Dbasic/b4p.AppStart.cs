@@ -164,7 +164,7 @@ namespace Dbasic {
         __reminder_tblreminder.AddCol(typeof(double), "Курс", 100, false);
         // A reminder file of 5 bytes or less is treated as empty and not loaded. The columns above
         // must match the field order of the semicolon-separated file.
-        if (((System.IO.File.Exists(System.IO.Path.Combine(b4pdir,var__main_reminderfile)).ToString(cul).ToLower(cul)).ToLower(cul)==("true".ToLower(cul)) && (new System.IO.FileInfo(System.IO.Path.Combine(b4pdir,var__main_reminderfile)).Length > 5))) {
+        if ((System.IO.File.Exists(System.IO.Path.Combine(b4pdir,var__main_reminderfile)) && (new System.IO.FileInfo(System.IO.Path.Combine(b4pdir,var__main_reminderfile)).Length > 5))) {
             __reminder_tblreminder.LoadCSV(var__main_reminderfile, ";"[0], bool.Parse("false".ToLower(cul)), bool.Parse("false".ToLower(cul)));
         }
         }
@@ -193,7 +193,7 @@ namespace Dbasic {
             // The setup file is read only if it exists and holds at least 5 bytes. Its lines are
             // read strictly in this order: save track, hide at start, usage date, serial, timer
             // interval in ms, GPS mode, backlight, miles, registration name.
-            if ((!(System.IO.File.Exists(System.IO.Path.Combine(b4pdir,var__main_mainsetupfile)).ToString(cul).ToLower(cul)==("false".ToLower(cul))) && !(new System.IO.FileInfo(System.IO.Path.Combine(b4pdir,var__main_mainsetupfile)).Length < 5))) {
+            if ((System.IO.File.Exists(System.IO.Path.Combine(b4pdir,var__main_mainsetupfile)) && !(new System.IO.FileInfo(System.IO.Path.Combine(b4pdir,var__main_mainsetupfile)).Length < 5))) {
                 htStreams.Add(("_main_ms5"), new CStreamReader(System.IO.Path.Combine(b4pdir,var__main_mainsetupfile), System.Text.Encoding.UTF8));
                 // A missing line becomes "@eof@". bool.Parse rejects it and throws, which sends
                 // control to the resume path at step 3.
@@ -264,7 +264,7 @@ namespace Dbasic {
         __main_gps.Open();
         // If the driver did not open, the next line throws. That step-4 resume runs the else
         // branch below, which logs that the driver is missing.
-        if ((__main_gps.Opened.ToString(cul).ToLower(cul)==("true".ToLower(cul)))) {
+        if (__main_gps.Opened) {
         	 __main_txtlog.Text = DateTime.Now.ToString(timeFormat, cul)+": GPS драйвер найден, ждем данных...\r\n"+__main_txtlog.Text;
         }
         System.Windows.Forms.Application.DoEvents();
@@ -412,7 +412,7 @@ namespace Dbasic {
         else {
             // If both GPS timers are off, they are switched on. The wait before the next tick is
             // 20 s after a cold start and 100 s otherwise.
-            if ((__main_timergps.Enabled.ToString(cul).ToLower(cul)==("false".ToLower(cul)) && __main_timergetgps.Enabled.ToString(cul).ToLower(cul)==("false".ToLower(cul)))) {
+            if (!__main_timergps.Enabled && !__main_timergetgps.Enabled) {
                 System.Windows.Forms.Application.DoEvents();
                 if ((cPPC.ToLower(cul)==("true".ToLower(cul)))) {
                     this.Other.Shell("SCROFF.EXE", "");

@@ -79,7 +79,7 @@ namespace Dbasic
 					__main_mnumiles.Checked.ToString(cul).ToLower(cul),
 					var__main_regname }, System.Text.Encoding.UTF8);
 				__reminder_btnsavepoints_click();
-				if (__gpsexport_mnuexportonexit.Checked.ToString(cul).ToLower(cul) == "true")
+				if (__gpsexport_mnuexportonexit.Checked)
 				{
 					__gpsexport_mnuexport_click();
 				}
@@ -278,7 +278,7 @@ namespace Dbasic
 				}
 
 				err__internal = 1;
-				if (__main_gps.Opened.ToString(cul).ToLower(cul) == "false")
+				if (!__main_gps.Opened)
 				{
 					__main_gps.Open();
 				}

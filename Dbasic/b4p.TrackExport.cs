@@ -15,7 +15,7 @@ public partial class b4p{
 			}
 
 			pathToFold="Tracks";
-			if (System.IO.Directory.Exists(System.IO.Path.Combine(b4pdir, pathToFold)).ToString(cul).ToLower(cul)=="false") {
+			if (!System.IO.Directory.Exists(System.IO.Path.Combine(b4pdir, pathToFold))) {
 				System.IO.Directory.CreateDirectory(System.IO.Path.Combine(b4pdir, pathToFold));
 			}
 
@@ -75,7 +75,7 @@ public partial class b4p{
 		try {
 			// With the GPS on, it is switched off, the queued events are pumped, and it is
 			// switched on again. With the GPS off, only the off handler runs.
-			if (__main_mnugps1.Checked.ToString(cul).ToLower(cul)=="true") {
+			if (__main_mnugps1.Checked) {
 				__main_mnugps2_click();
 				System.Windows.Forms.Application.DoEvents();
 				System.Windows.Forms.Application.DoEvents();
